@@ -2,7 +2,7 @@ namespace DeCoderLibrary
 {
     public class dpubGloble
     {
-        public enum dpubchannelType { Analog=0,digital}
+        public enum dpubchannelType { Analog=0,digital, analog=Analog, anarog=Analog}
 
         public enum DecodingMode
         {
@@ -20,6 +20,8 @@ namespace DeCoderLibrary
             {
                 OSC_482,
                 OSC_802_A02_2002_H02,
+                MSO_900=OSC_482,
+                OSC_650_A_Basic=OSC_482,
             }
             /// <summary>
             /// 482型號通道
@@ -88,6 +90,13 @@ public enum IdecodingMode
     SPI,
     LIN,
 }
+public enum IdecodChannelName
+{
+    None=0,
+    chA,
+    chB,
+    chAchB_Analog_Union,
+}
 public enum IdecodChannelType
 {
     None=0,
@@ -146,6 +155,7 @@ public enum IdecodChannelsNoodleBitPoint
 public enum IdecodChannelsNoodleBitPointVal
 {
     ch_None=0,
+    XX00000000=999,
     ch_Val_00=0,
     ch_Val_01=1,
     ch_Val_02=2,
@@ -217,6 +227,6 @@ public enum IdecodUSBMemoryStruct
 {
     ABAB,
     ABAB_UNION,
-    
+    Memory_SameSizeAnalogDigital=ABAB,
 }
 }
