@@ -6,6 +6,7 @@ cd "$(dirname "$(readlink -f "$0")")"
 declare -A PROJECT=(
   [OscControlCommands]=005_OscControlCommands/OscControlCommands.csproj
   [DeCoderLibrary]=004_DeCoderLibrary/DeCoderLibrary.csproj
+  [DecoderExample]=examples/DecoderExample/DecoderExample.csproj
 )
 TEST_LIST=(OscControlCommands DeCoderLibrary)
 

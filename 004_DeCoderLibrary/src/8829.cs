@@ -4,6 +4,8 @@ namespace DeCoderLibrary
 {
     public class UartParam1
     {
+        //采样率
+        public double CurrentFreq = 100000000;
         //波特率  
         public int BaudRate;
         //数据位  

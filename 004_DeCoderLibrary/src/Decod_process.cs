@@ -639,6 +639,7 @@ namespace DeCoderLibrary
             {
                 return;
             }
+            Decoding old = m_decoding;
             switch (_mode)
             {
                 case dpubGloble.DecodingMode.None:
@@ -668,6 +669,12 @@ namespace DeCoderLibrary
                 default:
                     break;
             }
+            //沿用之前设置的参数
+            m_decoding.m_UartParam = old.m_UartParam;
+            m_decoding.m_IicParam = old.m_IicParam;
+            m_decoding.m_CANParam = old.m_CANParam;
+            m_decoding.m_LINParam = old.m_LINParam;
+            m_decoding.m_SPIParam = old.m_SPIParam;
         }
         /// <summary>
         /// 存储协议中关键定义信息
@@ -904,8 +911,9 @@ namespace DeCoderLibrary
             {
                 return;
             }
-            m_decoding._setpDecod(m_decod);
             NewDecoding(_mode);
+            m_decoding._setpDecod(m_decod);
+            BufferRectToPixel();
             PretreatmentDecoding(_mode);
             m_decoding._DecodAction();
         }

@@ -33,6 +33,9 @@ namespace DeCoderLibrary
         public pdpubDATACOMPRESS pDcompress17 = new pdpubDATACOMPRESS();
         public pdpubDATACOMPRESS pDcompress18 = new pdpubDATACOMPRESS();
         public RESULT result = new RESULT();
+        // 取得した生データ(Idecod_*デコーダ用)
+        public byte[] bDatas = new byte[0];
+        public byte bchannelMask;
 
         // 解析処理
         Decod_process m_decodprocess = new Decod_process();
@@ -113,7 +116,8 @@ namespace DeCoderLibrary
             m_channelchB.datas.Clear();
             m_channelchB.bIsRipple = false;
             
-            byte[] bDatas = new byte[nDataCount];
+            bDatas = new byte[nDataCount];
+            bchannelMask = channelMask;
             Marshal.Copy(_pMemory, bDatas, 0, bDatas.Length);
 
             int i = 0;
@@ -240,7 +244,6 @@ namespace DeCoderLibrary
 
                 int threshold2 = vbiasZero;
                 threshold2 = (int)(accum / cnt);
-                pDcompress01.bthreshold = (byte)threshold2;
                 if (threshold > threshold2)
                 {
                     threshold2 = threshold2 + ((threshold - threshold2) / 2);
@@ -249,6 +252,7 @@ namespace DeCoderLibrary
                 {
                     threshold2 = threshold2 - ((threshold2 - threshold) / 2);
                 }
+                pDcompress01.bthreshold = (byte)threshold2;
                 pDcompress01.ToDigitals.Clear();
                 for (nFrontIdx = 0; nFrontIdx < nCroXCnt; ++nFrontIdx)
                 {
@@ -298,7 +302,7 @@ namespace DeCoderLibrary
                         }
                         Pcur = Pnext;
                         nCount = 1;
-                        nsIndex = i;
+                        nsIndex = neIndex = i;
                     }
                 }
                 dpubDATACOMPRESS dLast = new dpubDATACOMPRESS();
@@ -409,7 +413,7 @@ namespace DeCoderLibrary
                                 }
                                 Pcur1 = Pnext1;
                                 nCount1 = 1;
-                                dis_s1 = i;
+                                dis_s1 = dis_e1 = i;
                             }
                         }
                         
@@ -442,7 +446,7 @@ namespace DeCoderLibrary
                                 }
                                 Pcur2 = Pnext2;
                                 nCount2 = 1;
-                                dis_s2 = i;
+                                dis_s2 = dis_e2 = i;
                             }
                         }
 
@@ -475,7 +479,7 @@ namespace DeCoderLibrary
                                 }
                                 Pcur3 = Pnext3;
                                 nCount3 = 1;
-                                dis_s3 = i;
+                                dis_s3 = dis_e3 = i;
                             }
                         }
                         if ((bchannel & 0x80) != 0)
@@ -507,7 +511,7 @@ namespace DeCoderLibrary
                                 }
                                 Pcur4 = Pnext4;
                                 nCount4 = 1;
-                                dis_s4 = i;
+                                dis_s4 = dis_e4 = i;
                             }
                         }
 
@@ -622,7 +626,7 @@ namespace DeCoderLibrary
                                 }
                                 Pcur1 = Pnext1;
                                 nCount1 = 1;
-                                dis_s1 = i;
+                                dis_s1 = dis_e1 = i;
                             }
                         }
 
@@ -655,7 +659,7 @@ namespace DeCoderLibrary
                                 }
                                 Pcur2 = Pnext2;
                                 nCount2 = 1;
-                                dis_s2 = i;
+                                dis_s2 = dis_e2 = i;
                             }
                         }
 
@@ -688,7 +692,7 @@ namespace DeCoderLibrary
                                 }
                                 Pcur3 = Pnext3;
                                 nCount3 = 1;
-                                dis_s3 = i;
+                                dis_s3 = dis_e3 = i;
                             }
                         }
                         if ((bchannel & 0x80) != 0)
@@ -720,7 +724,7 @@ namespace DeCoderLibrary
                                 }
                                 Pcur4 = Pnext4;
                                 nCount4 = 1;
-                                dis_s4 = i;
+                                dis_s4 = dis_e4 = i;
                             }
                         }
                         if ((bchannel & 0x04) != 0)
@@ -752,7 +756,7 @@ namespace DeCoderLibrary
                                 }
                                 Pcur5 = Pnext5;
                                 nCount5 = 1;
-                                dis_s5 = i;
+                                dis_s5 = dis_e5 = i;
                             }
                         }
                         if ((bchannel & 0x08) != 0)
@@ -784,7 +788,7 @@ namespace DeCoderLibrary
                                 }
                                 Pcur6 = Pnext6;
                                 nCount6 = 1;
-                                dis_s6 = i;
+                                dis_s6 = dis_e6 = i;
                             }
                         }
 
@@ -979,7 +983,6 @@ namespace DeCoderLibrary
 
                 int threshold2 = vbiasZero;
                 threshold2 = (int)(accum / cnt);
-                pDcompress11.bthreshold = (byte)threshold2;
                 if(threshold > threshold2)
                 {
                     threshold2 = threshold2 + ((threshold - threshold2) / 2);
@@ -987,6 +990,7 @@ namespace DeCoderLibrary
                 {
                     threshold2 = threshold2 - ((threshold2 - threshold) / 2);
                 }
+                pDcompress11.bthreshold = (byte)threshold2;
                 pDcompress11.ToDigitals.Clear();
                 for (nFrontIdx = 0; nFrontIdx < nCroXCnt; ++nFrontIdx)
                 {
@@ -1034,7 +1038,7 @@ namespace DeCoderLibrary
                         }
                         Pcur = Pnext;
                         nCount = 1;
-                        nsIndex = i;
+                        nsIndex = neIndex = i;
                     }
                 }
                 dpubDATACOMPRESS dLast = new dpubDATACOMPRESS();
@@ -1146,7 +1150,7 @@ namespace DeCoderLibrary
                                 }
                                 Pcur1 = Pnext1;
                                 nCount1 = 1;
-                                dis_s1 = i;
+                                dis_s1 = dis_e1 = i;
                             }
                         }
 
@@ -1179,7 +1183,7 @@ namespace DeCoderLibrary
                                 }
                                 Pcur2 = Pnext2;
                                 nCount2 = 1;
-                                dis_s2 = i;
+                                dis_s2 = dis_e2 = i;
                             }
                         }
 
@@ -1212,7 +1216,7 @@ namespace DeCoderLibrary
                                 }
                                 Pcur3 = Pnext3;
                                 nCount3 = 1;
-                                dis_s3 = i;
+                                dis_s3 = dis_e3 = i;
                             }
                         }
                         if ((bchannel & 0x80) != 0)
@@ -1244,7 +1248,7 @@ namespace DeCoderLibrary
                                 }
                                 Pcur4 = Pnext4;
                                 nCount4 = 1;
-                                dis_s4 = i;
+                                dis_s4 = dis_e4 = i;
                             }
                         }
 
@@ -1359,7 +1363,7 @@ namespace DeCoderLibrary
                                 }
                                 Pcur1 = Pnext1;
                                 nCount1 = 1;
-                                dis_s1 = i;
+                                dis_s1 = dis_e1 = i;
                             }
                         }
 
@@ -1392,7 +1396,7 @@ namespace DeCoderLibrary
                                 }
                                 Pcur2 = Pnext2;
                                 nCount2 = 1;
-                                dis_s2 = i;
+                                dis_s2 = dis_e2 = i;
                             }
                         }
 
@@ -1425,7 +1429,7 @@ namespace DeCoderLibrary
                                 }
                                 Pcur3 = Pnext3;
                                 nCount3 = 1;
-                                dis_s3 = i;
+                                dis_s3 = dis_e3 = i;
                             }
                         }
                         if ((bchannel & 0x80) != 0)
@@ -1457,7 +1461,7 @@ namespace DeCoderLibrary
                                 }
                                 Pcur4 = Pnext4;
                                 nCount4 = 1;
-                                dis_s4 = i;
+                                dis_s4 = dis_e4 = i;
                             }
                         }
                         if ((bchannel & 0x04) != 0)
@@ -1489,7 +1493,7 @@ namespace DeCoderLibrary
                                 }
                                 Pcur5 = Pnext5;
                                 nCount5 = 1;
-                                dis_s5 = i;
+                                dis_s5 = dis_e5 = i;
                             }
                         }
                         if ((bchannel & 0x08) != 0)
@@ -1521,7 +1525,7 @@ namespace DeCoderLibrary
                                 }
                                 Pcur6 = Pnext6;
                                 nCount6 = 1;
-                                dis_s6 = i;
+                                dis_s6 = dis_e6 = i;
                             }
                         }
 

@@ -147,7 +147,7 @@ namespace DeCoderLibrary
                     subsection.data = nData;
                     subsection.count = nStart;
                     subsection.dis_s = j - nStart;
-                    subsection.dis_e = j;
+                    subsection.dis_e = j - 1;
                     part.IdecodChannelsSubsectionPart_Comprs.Add(subsection);
                     part.IdecodChannelsNoodle_Type = idecodchannel.IdecodChannelsNoodle_Type;
                     part.IdecodChannel_Name = idecodchannel.IdecodChannel_Name;

@@ -79,7 +79,7 @@ namespace DeCoderLibrary
                 }
                 else if (compr.dis_s <= IdecodChannelsSubsectionToScreenPixel__nXpx_bufferEnd && compr.dis_e > IdecodChannelsSubsectionToScreenPixel__nXpx_bufferEnd)//后段在显示范围外
                 {
-                    int nStart = compr.dis_s;
+                    int nStart = System.Math.Max(compr.dis_s, IdecodChannelsSubsectionToScreenPixel__nXpx_bufferStart);
                     nEnd = IdecodChannelsSubsectionToScreenPixel__nXpx_bufferEnd;
                     nOffset = nStart - IdecodChannelsSubsectionToScreenPixel__nXpx_bufferStart;
                     compr.nXpx_s = nOffset * IdecodChannelsSubsectionToScreenPixel__nXpx_screen_1Px;

@@ -97,6 +97,18 @@ namespace DeCoderLibrary
                 {
                     _part.IdecodChannelsSubsectionPart_Comprs.RemoveAt(ListIndexs[j]);
                 }
+                //毛刺两边相同电平的分段合并为一段
+                for (int j = _part.IdecodChannelsSubsectionPart_Comprs.Count - 1; j >= 1; j--)
+                {
+                    IdecodChannelsSubsectionCompr prev = _part.IdecodChannelsSubsectionPart_Comprs[j - 1];
+                    IdecodChannelsSubsectionCompr next = _part.IdecodChannelsSubsectionPart_Comprs[j];
+                    if (prev.data == next.data)
+                    {
+                        prev.dis_e = next.dis_e;
+                        prev.count = prev.dis_e - prev.dis_s + 1;
+                        _part.IdecodChannelsSubsectionPart_Comprs.RemoveAt(j);
+                    }
+                }
                 IdecodChannelsSubsection_Glitchs.Add(glitch);
             }
         }

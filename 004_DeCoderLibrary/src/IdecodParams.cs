@@ -39,6 +39,7 @@ namespace DeCoderLibrary
            IdecodParams_UartParam.BaudRate = 9600;		//波特率；默认：9600
            IdecodParams_UartParam.DataBits = 8;		//数据位；默认：8
            IdecodParams_UartParam.Parity = System.IO.Ports.Parity.Odd;  //校验方式；默认：奇校验（Parity.Odd）
+           IdecodParams_UartParam.StopBits = System.IO.Ports.StopBits.One;  //停止位；默认：1位
            IdecodParams_UartParam.BitSor = 1;				 //数据位数 (清晰度选择）
            IdecodParams_UartParam.PotentialEnergy = 1;         //电平选择 (信号范围选择）
            IdecodParams_UartParam.DatabitsInvert = 1;              //数据电平反向

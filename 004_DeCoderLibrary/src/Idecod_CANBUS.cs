@@ -163,8 +163,6 @@ namespace DeCoderLibrary
             }
             if (IdecodChannelsUnionGlobleIdecodBusResultIsNull())
             {
-                IdecodChannelsUnion.UnionGlobleIdecodBusResult
-                    .Idecod_BUSRESULTSpecifyRESClear(IdecodingMode.CAN);
                 return;
             }
 
@@ -626,10 +624,10 @@ namespace DeCoderLibrary
                 int k = 0;
                 if (bBitFill && _comprs[j].BitFill)
                 {
+                    nFillCnt++;
                     if (_comprs[j].BitWidth == 1)
                         continue;
                     k = 1;
-                    nFillCnt++;
                 }
 
                 bStop = false;
@@ -715,7 +713,7 @@ namespace DeCoderLibrary
                             }
                             break;
                         case 6: // DATA
-                            if (res.std_dlc_val <= 0) { bStop = true; break; }
+                            if (res.std_dlc_val <= 0) { res.data_end = res.data_start; res.crcSequence_start = res.data_end; nState++; nFieldBits = 15; goto case 7; }
                             nDataByte = (nDataByte << 1) | compr.data;
                             nDataBitCnt++;
                             if (nDataBitCnt == 8)
@@ -838,10 +836,10 @@ namespace DeCoderLibrary
                 int k = 0;
                 if (bBitFill && _comprs[j].BitFill)
                 {
+                    nFillCnt++;
                     if (_comprs[j].BitWidth == 1)
                         continue;
                     k = 1;
-                    nFillCnt++;
                 }
 
                 bStop = false;
@@ -962,7 +960,7 @@ namespace DeCoderLibrary
                             }
                             break;
                         case 9: // DATA
-                            if (res.ext_dlc_val <= 0) { bStop = true; break; }
+                            if (res.ext_dlc_val <= 0) { res.data_end = res.data_start; res.crcSequence_start = res.data_end; nState++; nFieldBits = 15; goto case 10; }
                             nDataByte = (nDataByte << 1) | compr.data;
                             nDataBitCnt++;
                             if (nDataBitCnt == 8)
@@ -1117,10 +1115,10 @@ namespace DeCoderLibrary
                 int k = 0;
                 if (bBitFill && _comprs[j].BitFill)
                 {
+                    nFillCnt++;
                     if (_comprs[j].BitWidth == 1)
                         continue;
                     k = 1;
-                    nFillCnt++;
                 }
 
                 bStop = false;
@@ -1159,7 +1157,7 @@ namespace DeCoderLibrary
                             break;
                         case 2: // RTR
                             if (compr.data != 1) { bStop = true; break; }
-                            res.std_rtr_val = 0;
+                            res.std_rtr_val = 1;
                             nBitCnt++;
                             res.std_rtr_end = Idecod_CANBUS_FieldEnd(compr, bSingle, res.std_rtr_start, nBitCnt, nFillCnt, _nBitWidth);
                             nState++;
@@ -1304,10 +1302,10 @@ namespace DeCoderLibrary
                 int k = 0;
                 if (bBitFill && _comprs[j].BitFill)
                 {
+                    nFillCnt++;
                     if (_comprs[j].BitWidth == 1)
                         continue;
                     k = 1;
-                    nFillCnt++;
                 }
 
                 bStop = false;
@@ -1381,7 +1379,7 @@ namespace DeCoderLibrary
                             break;
                         case 5: // RTR
                             if (compr.data != 1) { bStop = true; break; }
-                            res.ext_rtr_val = 0;
+                            res.ext_rtr_val = 1;
                             nBitCnt++;
                             res.ext_rtr_end = Idecod_CANBUS_FieldEnd(compr, bSingle, res.ext_rtr_start, nBitCnt, nFillCnt, _nBitWidth);
                             nState++;
@@ -1506,7 +1504,7 @@ namespace DeCoderLibrary
             CAN_RESULT canResult = new CAN_RESULT();
             canResult.IdecodChannelsNoodle_Name = _channelsSubsectionPart.IdecodChannel_Name;
             canResult.IdecodChannelsNoodle_Type = _channelsSubsectionPart.IdecodChannelsNoodle_Type;
-            canResult.bthreshold = (byte)(_channelsSubsectionPart.IdecodChannel_nMin - 3);
+            canResult.bthreshold = (byte)Math.Max(0, _channelsSubsectionPart.IdecodChannel_nMin - 3);
             if (canResult.bthreshold <= 0) canResult.bthreshold = 0;
 
             bool bOverturn = false;
@@ -1634,7 +1632,7 @@ namespace DeCoderLibrary
             }
             else if (n_s <= IdecodChannelsSubsectionToScreenPixel.IdecodChannelsSubsectionToScreenPixel__nXpx_bufferEnd && n_d > IdecodChannelsSubsectionToScreenPixel.IdecodChannelsSubsectionToScreenPixel__nXpx_bufferEnd)
             {
-                int a = n_s;
+                int a = Math.Max(n_s, IdecodChannelsSubsectionToScreenPixel.IdecodChannelsSubsectionToScreenPixel__nXpx_bufferStart);
                 int b = IdecodChannelsSubsectionToScreenPixel.IdecodChannelsSubsectionToScreenPixel__nXpx_bufferEnd;
                 nx = a - IdecodChannelsSubsectionToScreenPixel.IdecodChannelsSubsectionToScreenPixel__nXpx_bufferStart;
                 nXpx_s = (nx) * IdecodChannelsSubsectionToScreenPixel.IdecodChannelsSubsectionToScreenPixel__nXpx_screen_1Px;

@@ -172,7 +172,6 @@ namespace DeCoderLibrary {
                 return;
             }
             if (IdecodChannelsUnionGlobleIdecodBusResultIsNull()) {
-                IdecodChannelsUnion.UnionGlobleIdecodBusResult.Idecod_BUSRESULTSpecifyRESClear(IdecodingMode.I2C);
                 return;
             }
             IdecodChannelsUnion.UnionGlobleIdecodBusResult.Idecod_BUSRESULTSpecifyRESClear(IdecodingMode.I2C);
@@ -223,7 +222,7 @@ namespace DeCoderLibrary {
                 nXpx_e = (__n * IdecodChannelsSubsectionToScreenPixel.IdecodChannelsSubsectionToScreenPixel__nXpx_screen_1Px);
                 sIsScreenPx = true;
             } else if ((n_s <= IdecodChannelsSubsectionToScreenPixel.IdecodChannelsSubsectionToScreenPixel__nXpx_bufferEnd) && (n_d > IdecodChannelsSubsectionToScreenPixel.IdecodChannelsSubsectionToScreenPixel__nXpx_bufferEnd)) {   //右边
-                int n_sTEMP = n_s;
+                int n_sTEMP = Math.Max(n_s, IdecodChannelsSubsectionToScreenPixel.IdecodChannelsSubsectionToScreenPixel__nXpx_bufferStart);
                 __n_e = IdecodChannelsSubsectionToScreenPixel.IdecodChannelsSubsectionToScreenPixel__nXpx_bufferEnd;
                 __n = n_sTEMP - IdecodChannelsSubsectionToScreenPixel.IdecodChannelsSubsectionToScreenPixel__nXpx_bufferStart;
                 nXpx_s = (__n * IdecodChannelsSubsectionToScreenPixel.IdecodChannelsSubsectionToScreenPixel__nXpx_screen_1Px);

@@ -26,7 +26,6 @@ namespace DeCoderLibrary
             }
             if (IdecodChannelsUnionGlobleIdecodBusResultIsNull())
             {
-                IdecodChannelsUnion.UnionGlobleIdecodBusResult.Idecod_BUSRESULTSpecifyRESClear(IdecodingMode.UART);
                 return;
             }
             IdecodChannelsUnion.UnionGlobleIdecodBusResult.Idecod_BUSRESULTSpecifyRESClear(IdecodingMode.UART);
@@ -169,12 +168,12 @@ namespace DeCoderLibrary
                     for (; idx_end < parts_count; idx_end++)
                     {
                         mIdecodChannelsSubsectionCompr = channelsSubsectionPart_Dec.IdecodChannelsSubsectionPart_Comprs[idx_end];
-                        if (mIdecodChannelsSubsectionCompr.IsOwner || (!mIdecodChannelsSubsectionCompr.IsFix))
+                        if (mIdecodChannelsSubsectionCompr.IsOwner || (!mIdecodChannelsSubsectionCompr.IsFix && (0 != mIdecodChannelsSubsectionCompr.data || 0 == mIdecodChannelsSubsectionCompr.BitWidth)))
                         {
                             bTerminat = true; break;
                         }
                         fbitLoop = 0f; bTerminat = false;
-                        bitWidth = mIdecodChannelsSubsectionCompr.count / mIdecodChannelsSubsectionCompr.BitWidth;
+                        bitWidth = mIdecodChannelsSubsectionCompr.IsFix ? mIdecodChannelsSubsectionCompr.count / mIdecodChannelsSubsectionCompr.BitWidth : (int)(_UARTParam.CurrentFreq / _UARTParam.BaudRate);
                         do
                         {
                             switch (state)
@@ -270,7 +269,7 @@ namespace DeCoderLibrary
                                     {
                                         mUART_RESULT_DETAILED.stop_data = mIdecodChannelsSubsectionCompr.data & 0x01;
                                         fbitCnt += 1f;
-                                        if (fbitCnt == fbitCount)
+                                        if (fbitCnt >= fbitCount)
                                         {
                                             if (!bPotentialEnergy)
                                             {
@@ -279,7 +278,7 @@ namespace DeCoderLibrary
                                             if (1 == mIdecodChannelsSubsectionCompr.BitWidth)
                                                 mUART_RESULT_DETAILED.stop_end = mIdecodChannelsSubsectionCompr.dis_e;
                                             else
-                                                mUART_RESULT_DETAILED.stop_end = mUART_RESULT_DETAILED.stop_start + (int)(fbitCnt * bitWidth);
+                                                mUART_RESULT_DETAILED.stop_end = mUART_RESULT_DETAILED.stop_start + (int)(fbitCount * bitWidth);
                                             bEnd = true;
                                             bTerminat = true;
                                         }
@@ -293,7 +292,7 @@ namespace DeCoderLibrary
                             }
                             fbitLoop += 1f;
                         } while (fbitLoop < mIdecodChannelsSubsectionCompr.BitWidth);
-                        if (bTerminat)
+                        if (bTerminat || !mIdecodChannelsSubsectionCompr.IsFix)
                         {
                             break;
                         }
@@ -345,11 +344,11 @@ namespace DeCoderLibrary
                 n_BitBandCount = (int)Math.Round(vpart.count / fonitWid, 0, MidpointRounding.AwayFromZero);
                 tolerance_1 = n_BitBandCount * tolerance;
                 f_BitBand = n_BitBandCount * fonitWid;
+                vpart.BitWidth = n_BitBandCount;
                 if (Math.Abs(vpart.count - f_BitBand) <= tolerance_1)
                 {
                     vpart.IsFix = true;
                     vpart.AmendCnt = (int)Math.Round(f_BitBand, 2, MidpointRounding.AwayFromZero);
-                    vpart.BitWidth = n_BitBandCount;
                     bAmend = true;
                 }
             }
@@ -380,7 +379,7 @@ namespace DeCoderLibrary
             }
             else if (n_s <= IdecodChannelsSubsectionToScreenPixel.IdecodChannelsSubsectionToScreenPixel__nXpx_bufferEnd && n_d > IdecodChannelsSubsectionToScreenPixel.IdecodChannelsSubsectionToScreenPixel__nXpx_bufferEnd)
             {
-                nXpx_s_ = n_s;nXpx_e_ = IdecodChannelsSubsectionToScreenPixel.IdecodChannelsSubsectionToScreenPixel__nXpx_bufferEnd;
+                nXpx_s_ = Math.Max(n_s, IdecodChannelsSubsectionToScreenPixel.IdecodChannelsSubsectionToScreenPixel__nXpx_bufferStart);nXpx_e_ = IdecodChannelsSubsectionToScreenPixel.IdecodChannelsSubsectionToScreenPixel__nXpx_bufferEnd;
                 nXpx_s_ -= IdecodChannelsSubsectionToScreenPixel.IdecodChannelsSubsectionToScreenPixel__nXpx_bufferStart;
                 nXpx_s = nXpx_s_ * IdecodChannelsSubsectionToScreenPixel.IdecodChannelsSubsectionToScreenPixel__nXpx_screen_1Px;
                 nXpx_e_ -= IdecodChannelsSubsectionToScreenPixel.IdecodChannelsSubsectionToScreenPixel__nXpx_bufferStart;

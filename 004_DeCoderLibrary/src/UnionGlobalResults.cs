@@ -8,6 +8,8 @@ namespace DeCoderLibrary
     {
         public void _ClearRESULT()
         {
+            uart_result_1.Clear();
+            iic_result_1.Clear();
             can_result_1.Clear();
             can_result_2.Clear();
             lin_result_1.Clear();
@@ -17,11 +19,11 @@ namespace DeCoderLibrary
         {
             if (_mode == DecodingMode.UART)
             {               
-                lin_result_1.Clear();
+                uart_result_1.Clear();
             }
             else if (_mode == DecodingMode.I2C)
             {                
-                lin_result_1.Clear();
+                iic_result_1.Clear();
             }
             else if (_mode == DecodingMode.CAN)
             {                
@@ -37,6 +39,9 @@ namespace DeCoderLibrary
                 spi_result_1.Clear();
             }
         }
+        public List<UART_RESULT> uart_result_1 = new List<UART_RESULT>();
+        public List<IIC_RESULT> iic_result_1 = new List<IIC_RESULT>();
+
         public List<CAN_RESULT_1> can_result_1 = new List<CAN_RESULT_1>();
         public List<CAN_RESULT_2> can_result_2 = new List<CAN_RESULT_2>();
 
