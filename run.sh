@@ -4,11 +4,12 @@
 set -u
 cd "$(dirname "$(readlink -f "$0")")"
 declare -A PROJECT=(
+  [Dataset]=001_Dataset/Dataset.csproj
   [OscControlCommands]=005_OscControlCommands/OscControlCommands.csproj
   [DeCoderLibrary]=004_DeCoderLibrary/DeCoderLibrary.csproj
   [DecoderExample]=examples/DecoderExample/DecoderExample.csproj
 )
-TEST_LIST=(OscControlCommands DeCoderLibrary)
+TEST_LIST=(Dataset OscControlCommands DeCoderLibrary)
 
 build() { dotnet build "$1" -nologo -v q -clp:NoSummary || { echo "BUILD FAILED: $1"; exit 1; }; }
 

@@ -121,7 +121,6 @@ namespace Dataset
             teatNodeChannelA.Nodes.Add(teatNodeChaVamp);
 
             treeView_UARTMVal.Nodes.Add(teatNodeChannelA);
-            treeView_UARTMVal.ExpandAll();
 
             //通道B测量值
             TreeNode teatNodeChannelB = new TreeNode();
@@ -230,6 +229,7 @@ namespace Dataset
             teatNodeCPhase.Tag = 3;
             teatNodeCPhase.Checked = false;
             treeView_UARTMVal.Nodes.Add(teatNodeCPhase);
+            treeView_UARTMVal.ExpandAll();
         }
         
         private void  treeView_UARTMVal_AfterCheck(object sender, TreeViewEventArgs e)
@@ -796,7 +796,7 @@ namespace Dataset
             byte nAddress;
             _Bytes.Clear();
             nAddress = 2;
-            byte.TryParse(textBoxUcodeAddress.Text.Trim(), NumberStyles.HexNumber, CultureInfo.InvariantCulture, out nAddress);
+            nAddress = byte.TryParse(textBoxUcodeAddress.Text.Trim(), NumberStyles.HexNumber, CultureInfo.InvariantCulture, out byte a) ? a : nAddress;
             _Bytes.Add(nAddress);
         }
         private void extractDataAddress(List<byte> _Bytes,byte address)

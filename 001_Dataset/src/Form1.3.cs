@@ -290,16 +290,16 @@ namespace Dataset
             if (this.checkBoxCommand100.Checked)
             {
                 byte b = 2;
-                byte.TryParse(this.textBoxUCodeNo10.Text.Trim(), NumberStyles.HexNumber, CultureInfo.InvariantCulture, out b);
+                b = byte.TryParse(this.textBoxUCodeNo10.Text.Trim(), NumberStyles.HexNumber, CultureInfo.InvariantCulture, out byte a) ? a : b;
                 byte b2 = 80;
-                byte.TryParse(this.txtBoxCommandCodeNo10.Text.Trim(), NumberStyles.HexNumber, CultureInfo.InvariantCulture, out b2);
+                b2 = byte.TryParse(this.txtBoxCommandCodeNo10.Text.Trim(), NumberStyles.HexNumber, CultureInfo.InvariantCulture, out byte c) ? c : b2;
                 byte[] array32 = new byte[]
 				{
 					1,
 					2
 				};
-                byte.TryParse(this.txtBoxDataNo100.Text.Trim(), NumberStyles.HexNumber, CultureInfo.InvariantCulture, out array32[0]);
-                byte.TryParse(this.txtBoxDataNo101.Text.Trim(), NumberStyles.HexNumber, CultureInfo.InvariantCulture, out array32[1]);
+                array32[0] = byte.TryParse(this.txtBoxDataNo100.Text.Trim(), NumberStyles.HexNumber, CultureInfo.InvariantCulture, out byte d0) ? d0 : array32[0];
+                array32[1] = byte.TryParse(this.txtBoxDataNo101.Text.Trim(), NumberStyles.HexNumber, CultureInfo.InvariantCulture, out byte d1) ? d1 : array32[1];
                 extractDataAddress(list, b);
                 list.Add(b2);
                 extractDatas(array32, list);
@@ -309,16 +309,16 @@ namespace Dataset
             if (this.checkBoxCommand101.Checked)
             {
                 byte b3 = 2;
-                byte.TryParse(this.textBoxUCodeNo11.Text.Trim(), NumberStyles.HexNumber, CultureInfo.InvariantCulture, out b3);
+                b3 = byte.TryParse(this.textBoxUCodeNo11.Text.Trim(), NumberStyles.HexNumber, CultureInfo.InvariantCulture, out byte a) ? a : b3;
                 byte b4 = 81;
-                byte.TryParse(this.txtBoxCommandCodeNo11.Text.Trim(), NumberStyles.HexNumber, CultureInfo.InvariantCulture, out b4);
+                b4 = byte.TryParse(this.txtBoxCommandCodeNo11.Text.Trim(), NumberStyles.HexNumber, CultureInfo.InvariantCulture, out byte c) ? c : b4;
                 byte[] array33 = new byte[]
 				{
 					1,
 					2
 				};
-                byte.TryParse(this.txtBoxDataNo110.Text.Trim(), NumberStyles.HexNumber, CultureInfo.InvariantCulture, out array33[0]);
-                byte.TryParse(this.txtBoxDataNo111.Text.Trim(), NumberStyles.HexNumber, CultureInfo.InvariantCulture, out array33[1]);
+                array33[0] = byte.TryParse(this.txtBoxDataNo110.Text.Trim(), NumberStyles.HexNumber, CultureInfo.InvariantCulture, out byte d0) ? d0 : array33[0];
+                array33[1] = byte.TryParse(this.txtBoxDataNo111.Text.Trim(), NumberStyles.HexNumber, CultureInfo.InvariantCulture, out byte d1) ? d1 : array33[1];
                 extractDataAddress(list, b3);
                 list.Add(b4);
                 extractDatas(array33, list);
@@ -328,16 +328,16 @@ namespace Dataset
             if (this.checkBoxCommand102.Checked)
             {
                 byte b5 = 2;
-                byte.TryParse(this.textBoxUCodeNo12.Text.Trim(), NumberStyles.HexNumber, CultureInfo.InvariantCulture, out b5);
+                b5 = byte.TryParse(this.textBoxUCodeNo12.Text.Trim(), NumberStyles.HexNumber, CultureInfo.InvariantCulture, out byte a) ? a : b5;
                 byte b6 = 82;
-                byte.TryParse(this.txtBoxCommandCodeNo12.Text.Trim(), NumberStyles.HexNumber, CultureInfo.InvariantCulture, out b6);
+                b6 = byte.TryParse(this.txtBoxCommandCodeNo12.Text.Trim(), NumberStyles.HexNumber, CultureInfo.InvariantCulture, out byte c) ? c : b6;
                 byte[] array34 = new byte[]
 				{
 					1,
 					2
 				};
-                byte.TryParse(this.txtBoxDataNo120.Text.Trim(), NumberStyles.HexNumber, CultureInfo.InvariantCulture, out array34[0]);
-                byte.TryParse(this.txtBoxDataNo121.Text.Trim(), NumberStyles.HexNumber, CultureInfo.InvariantCulture, out array34[1]);
+                array34[0] = byte.TryParse(this.txtBoxDataNo120.Text.Trim(), NumberStyles.HexNumber, CultureInfo.InvariantCulture, out byte d0) ? d0 : array34[0];
+                array34[1] = byte.TryParse(this.txtBoxDataNo121.Text.Trim(), NumberStyles.HexNumber, CultureInfo.InvariantCulture, out byte d1) ? d1 : array34[1];
                 extractDataAddress(list, b5);
                 list.Add(b6);
                 extractDatas(array34, list);
@@ -347,16 +347,16 @@ namespace Dataset
             if (this.checkBoxCommand103.Checked)
             {
                 byte b7 = 2;
-                byte.TryParse(this.textBoxUCodeNo13.Text.Trim(), NumberStyles.HexNumber, CultureInfo.InvariantCulture, out b7);
+                b7 = byte.TryParse(this.textBoxUCodeNo13.Text.Trim(), NumberStyles.HexNumber, CultureInfo.InvariantCulture, out byte a) ? a : b7;
                 byte b8 = 83;
-                byte.TryParse(this.txtBoxCommandCodeNo13.Text.Trim(), NumberStyles.HexNumber, CultureInfo.InvariantCulture, out b8);
+                b8 = byte.TryParse(this.txtBoxCommandCodeNo13.Text.Trim(), NumberStyles.HexNumber, CultureInfo.InvariantCulture, out byte c) ? c : b8;
                 byte[] array35 = new byte[]
 				{
 					1,
 					2
 				};
-                byte.TryParse(this.txtBoxDataNo130.Text.Trim(), NumberStyles.HexNumber, CultureInfo.InvariantCulture, out array35[0]);
-                byte.TryParse(this.txtBoxDataNo131.Text.Trim(), NumberStyles.HexNumber, CultureInfo.InvariantCulture, out array35[1]);
+                array35[0] = byte.TryParse(this.txtBoxDataNo130.Text.Trim(), NumberStyles.HexNumber, CultureInfo.InvariantCulture, out byte d0) ? d0 : array35[0];
+                array35[1] = byte.TryParse(this.txtBoxDataNo131.Text.Trim(), NumberStyles.HexNumber, CultureInfo.InvariantCulture, out byte d1) ? d1 : array35[1];
                 extractDataAddress(list, b7);
                 list.Add(b8);
                 extractDatas(array35, list);
@@ -369,16 +369,16 @@ namespace Dataset
             if (this.checkBoxCommand200.Checked)
             {
                 byte b12 = 2;
-                byte.TryParse(this.textBoxUCodeNo20.Text.Trim(), NumberStyles.HexNumber, CultureInfo.InvariantCulture, out b12);
+                b12 = byte.TryParse(this.textBoxUCodeNo20.Text.Trim(), NumberStyles.HexNumber, CultureInfo.InvariantCulture, out byte a) ? a : b12;
                 byte b13 = 84;
-                byte.TryParse(this.txtBoxCommandCodeNo20.Text.Trim(), NumberStyles.HexNumber, CultureInfo.InvariantCulture, out b13);
+                b13 = byte.TryParse(this.txtBoxCommandCodeNo20.Text.Trim(), NumberStyles.HexNumber, CultureInfo.InvariantCulture, out byte c) ? c : b13;
                 byte[] array39 = new byte[]
 				{
 					1,
 					2
 				};
-                byte.TryParse(this.txtBoxDataNo200.Text.Trim(), NumberStyles.HexNumber, CultureInfo.InvariantCulture, out array39[0]);
-                byte.TryParse(this.txtBoxDataNo201.Text.Trim(), NumberStyles.HexNumber, CultureInfo.InvariantCulture, out array39[1]);
+                array39[0] = byte.TryParse(this.txtBoxDataNo200.Text.Trim(), NumberStyles.HexNumber, CultureInfo.InvariantCulture, out byte d0) ? d0 : array39[0];
+                array39[1] = byte.TryParse(this.txtBoxDataNo201.Text.Trim(), NumberStyles.HexNumber, CultureInfo.InvariantCulture, out byte d1) ? d1 : array39[1];
                 extractDataAddress(list, b12);
                 list.Add(b13);
                 extractDatas(array39, list);
@@ -388,16 +388,16 @@ namespace Dataset
             if (this.checkBoxCommand201.Checked)
             {
                 byte b14 = 2;
-                byte.TryParse(this.textBoxUCodeNo21.Text.Trim(), NumberStyles.HexNumber, CultureInfo.InvariantCulture, out b14);
+                b14 = byte.TryParse(this.textBoxUCodeNo21.Text.Trim(), NumberStyles.HexNumber, CultureInfo.InvariantCulture, out byte a) ? a : b14;
                 byte b15 = 85;
-                byte.TryParse(this.txtBoxCommandCodeNo21.Text.Trim(), NumberStyles.HexNumber, CultureInfo.InvariantCulture, out b15);
+                b15 = byte.TryParse(this.txtBoxCommandCodeNo21.Text.Trim(), NumberStyles.HexNumber, CultureInfo.InvariantCulture, out byte c) ? c : b15;
                 byte[] array40 = new byte[]
 				{
 					1,
 					2
 				};
-                byte.TryParse(this.txtBoxDataNo210.Text.Trim(), NumberStyles.HexNumber, CultureInfo.InvariantCulture, out array40[0]);
-                byte.TryParse(this.txtBoxDataNo211.Text.Trim(), NumberStyles.HexNumber, CultureInfo.InvariantCulture, out array40[1]);
+                array40[0] = byte.TryParse(this.txtBoxDataNo210.Text.Trim(), NumberStyles.HexNumber, CultureInfo.InvariantCulture, out byte d0) ? d0 : array40[0];
+                array40[1] = byte.TryParse(this.txtBoxDataNo211.Text.Trim(), NumberStyles.HexNumber, CultureInfo.InvariantCulture, out byte d1) ? d1 : array40[1];
                 extractDataAddress(list, b14);
                 list.Add(b15);
                 extractDatas(array40, list);
@@ -407,16 +407,16 @@ namespace Dataset
             if (this.checkBoxCommand202.Checked)
             {
                 byte b16 = 2;
-                byte.TryParse(this.textBoxUCodeNo22.Text.Trim(), NumberStyles.HexNumber, CultureInfo.InvariantCulture, out b16);
+                b16 = byte.TryParse(this.textBoxUCodeNo22.Text.Trim(), NumberStyles.HexNumber, CultureInfo.InvariantCulture, out byte a) ? a : b16;
                 byte b17 = 86;
-                byte.TryParse(this.txtBoxCommandCodeNo22.Text.Trim(), NumberStyles.HexNumber, CultureInfo.InvariantCulture, out b17);
+                b17 = byte.TryParse(this.txtBoxCommandCodeNo22.Text.Trim(), NumberStyles.HexNumber, CultureInfo.InvariantCulture, out byte c) ? c : b17;
                 byte[] array41 = new byte[]
 				{
 					1,
 					2
 				};
-                byte.TryParse(this.txtBoxDataNo220.Text.Trim(), NumberStyles.HexNumber, CultureInfo.InvariantCulture, out array41[0]);
-                byte.TryParse(this.txtBoxDataNo221.Text.Trim(), NumberStyles.HexNumber, CultureInfo.InvariantCulture, out array41[1]);
+                array41[0] = byte.TryParse(this.txtBoxDataNo220.Text.Trim(), NumberStyles.HexNumber, CultureInfo.InvariantCulture, out byte d0) ? d0 : array41[0];
+                array41[1] = byte.TryParse(this.txtBoxDataNo221.Text.Trim(), NumberStyles.HexNumber, CultureInfo.InvariantCulture, out byte d1) ? d1 : array41[1];
                 extractDataAddress(list, b16);
                 list.Add(b17);
                 extractDatas(array41, list);
@@ -426,16 +426,16 @@ namespace Dataset
             if (this.checkBoxCommand203.Checked)
             {
                 byte b18 = 2;
-                byte.TryParse(this.textBoxUCodeNo23.Text.Trim(), NumberStyles.HexNumber, CultureInfo.InvariantCulture, out b18);
+                b18 = byte.TryParse(this.textBoxUCodeNo23.Text.Trim(), NumberStyles.HexNumber, CultureInfo.InvariantCulture, out byte a) ? a : b18;
                 byte b19 = 87;
-                byte.TryParse(this.txtBoxCommandCodeNo23.Text.Trim(), NumberStyles.HexNumber, CultureInfo.InvariantCulture, out b19);
+                b19 = byte.TryParse(this.txtBoxCommandCodeNo23.Text.Trim(), NumberStyles.HexNumber, CultureInfo.InvariantCulture, out byte c) ? c : b19;
                 byte[] array42 = new byte[]
 				{
 					1,
 					2
 				};
-                byte.TryParse(this.txtBoxDataNo230.Text.Trim(), NumberStyles.HexNumber, CultureInfo.InvariantCulture, out array42[0]);
-                byte.TryParse(this.txtBoxDataNo231.Text.Trim(), NumberStyles.HexNumber, CultureInfo.InvariantCulture, out array42[1]);
+                array42[0] = byte.TryParse(this.txtBoxDataNo230.Text.Trim(), NumberStyles.HexNumber, CultureInfo.InvariantCulture, out byte d0) ? d0 : array42[0];
+                array42[1] = byte.TryParse(this.txtBoxDataNo231.Text.Trim(), NumberStyles.HexNumber, CultureInfo.InvariantCulture, out byte d1) ? d1 : array42[1];
                 extractDataAddress(list, b18);
                 list.Add(b19);
                 extractDatas(array42, list);
@@ -446,16 +446,16 @@ namespace Dataset
             if (this.checkBoxCommand300.Checked)
             {
                 byte b20 = 2;
-                byte.TryParse(this.textBoxUCodeNo30.Text.Trim(), NumberStyles.HexNumber, CultureInfo.InvariantCulture, out b20);
+                b20 = byte.TryParse(this.textBoxUCodeNo30.Text.Trim(), NumberStyles.HexNumber, CultureInfo.InvariantCulture, out byte a) ? a : b20;
                 byte b21 = 88;
-                byte.TryParse(this.txtBoxCommandCodeNo30.Text.Trim(), NumberStyles.HexNumber, CultureInfo.InvariantCulture, out b21);
+                b21 = byte.TryParse(this.txtBoxCommandCodeNo30.Text.Trim(), NumberStyles.HexNumber, CultureInfo.InvariantCulture, out byte c) ? c : b21;
                 byte[] array43 = new byte[]
 				{
 					1,
 					2
 				};
-                byte.TryParse(this.txtBoxDataNo300.Text.Trim(), NumberStyles.HexNumber, CultureInfo.InvariantCulture, out array43[0]);
-                byte.TryParse(this.txtBoxDataNo301.Text.Trim(), NumberStyles.HexNumber, CultureInfo.InvariantCulture, out array43[1]);
+                array43[0] = byte.TryParse(this.txtBoxDataNo300.Text.Trim(), NumberStyles.HexNumber, CultureInfo.InvariantCulture, out byte d0) ? d0 : array43[0];
+                array43[1] = byte.TryParse(this.txtBoxDataNo301.Text.Trim(), NumberStyles.HexNumber, CultureInfo.InvariantCulture, out byte d1) ? d1 : array43[1];
                 extractDataAddress(list, b20);
                 list.Add(b21);
                 extractDatas(array43, list);
@@ -465,16 +465,16 @@ namespace Dataset
             if (this.checkBoxCommand301.Checked)
             {
                 byte b22 = 2;
-                byte.TryParse(this.textBoxUCodeNo31.Text.Trim(), NumberStyles.HexNumber, CultureInfo.InvariantCulture, out b22);
+                b22 = byte.TryParse(this.textBoxUCodeNo31.Text.Trim(), NumberStyles.HexNumber, CultureInfo.InvariantCulture, out byte a) ? a : b22;
                 byte b23 = 89;
-                byte.TryParse(this.txtBoxCommandCodeNo31.Text.Trim(), NumberStyles.HexNumber, CultureInfo.InvariantCulture, out b23);
+                b23 = byte.TryParse(this.txtBoxCommandCodeNo31.Text.Trim(), NumberStyles.HexNumber, CultureInfo.InvariantCulture, out byte c) ? c : b23;
                 byte[] array44 = new byte[]
 				{
 					1,
 					2
 				};
-                byte.TryParse(this.txtBoxDataNo310.Text.Trim(), NumberStyles.HexNumber, CultureInfo.InvariantCulture, out array44[0]);
-                byte.TryParse(this.txtBoxDataNo311.Text.Trim(), NumberStyles.HexNumber, CultureInfo.InvariantCulture, out array44[1]);
+                array44[0] = byte.TryParse(this.txtBoxDataNo310.Text.Trim(), NumberStyles.HexNumber, CultureInfo.InvariantCulture, out byte d0) ? d0 : array44[0];
+                array44[1] = byte.TryParse(this.txtBoxDataNo311.Text.Trim(), NumberStyles.HexNumber, CultureInfo.InvariantCulture, out byte d1) ? d1 : array44[1];
                 extractDataAddress(list, b22);
                 list.Add(b23);
                 extractDatas(array44, list);
@@ -484,16 +484,16 @@ namespace Dataset
             if (this.checkBoxCommand302.Checked)
             {
                 byte b24 = 2;
-                byte.TryParse(this.textBoxUCodeNo32.Text.Trim(), NumberStyles.HexNumber, CultureInfo.InvariantCulture, out b24);
+                b24 = byte.TryParse(this.textBoxUCodeNo32.Text.Trim(), NumberStyles.HexNumber, CultureInfo.InvariantCulture, out byte a) ? a : b24;
                 byte b25 = 90;
-                byte.TryParse(this.txtBoxCommandCodeNo32.Text.Trim(), NumberStyles.HexNumber, CultureInfo.InvariantCulture, out b25);
+                b25 = byte.TryParse(this.txtBoxCommandCodeNo32.Text.Trim(), NumberStyles.HexNumber, CultureInfo.InvariantCulture, out byte c) ? c : b25;
                 byte[] array45 = new byte[]
 				{
 					1,
 					2
 				};
-                byte.TryParse(this.txtBoxDataNo320.Text.Trim(), NumberStyles.HexNumber, CultureInfo.InvariantCulture, out array45[0]);
-                byte.TryParse(this.txtBoxDataNo321.Text.Trim(), NumberStyles.HexNumber, CultureInfo.InvariantCulture, out array45[1]);
+                array45[0] = byte.TryParse(this.txtBoxDataNo320.Text.Trim(), NumberStyles.HexNumber, CultureInfo.InvariantCulture, out byte d0) ? d0 : array45[0];
+                array45[1] = byte.TryParse(this.txtBoxDataNo321.Text.Trim(), NumberStyles.HexNumber, CultureInfo.InvariantCulture, out byte d1) ? d1 : array45[1];
                 extractDataAddress(list, b24);
                 list.Add(b25);
                 extractDatas(array45, list);
@@ -503,16 +503,16 @@ namespace Dataset
             if (this.checkBoxCommand303.Checked)
             {
                 byte b26 = 2;
-                byte.TryParse(this.textBoxUCodeNo33.Text.Trim(), NumberStyles.HexNumber, CultureInfo.InvariantCulture, out b26);
+                b26 = byte.TryParse(this.textBoxUCodeNo33.Text.Trim(), NumberStyles.HexNumber, CultureInfo.InvariantCulture, out byte a) ? a : b26;
                 byte b27 = 91;
-                byte.TryParse(this.txtBoxCommandCodeNo33.Text.Trim(), NumberStyles.HexNumber, CultureInfo.InvariantCulture, out b27);
+                b27 = byte.TryParse(this.txtBoxCommandCodeNo33.Text.Trim(), NumberStyles.HexNumber, CultureInfo.InvariantCulture, out byte c) ? c : b27;
                 byte[] array46 = new byte[]
 				{
 					1,
 					2
 				};
-                byte.TryParse(this.txtBoxDataNo330.Text.Trim(), NumberStyles.HexNumber, CultureInfo.InvariantCulture, out array46[0]);
-                byte.TryParse(this.txtBoxDataNo331.Text.Trim(), NumberStyles.HexNumber, CultureInfo.InvariantCulture, out array46[1]);
+                array46[0] = byte.TryParse(this.txtBoxDataNo330.Text.Trim(), NumberStyles.HexNumber, CultureInfo.InvariantCulture, out byte d0) ? d0 : array46[0];
+                array46[1] = byte.TryParse(this.txtBoxDataNo331.Text.Trim(), NumberStyles.HexNumber, CultureInfo.InvariantCulture, out byte d1) ? d1 : array46[1];
                 extractDataAddress(list, b26);
                 list.Add(b27);
                 extractDatas(array46, list);
@@ -542,7 +542,7 @@ namespace Dataset
                 double num5 = num * Math.Pow(10.0, (double)num3);
                 if (num5 > 8191.0)
                 {
-                    for (int i = 0; i < num3; i++)
+                    for (int i = num3; i > 0; i--)
                     {
                         num5 /= 10.0;
                         num3--;

@@ -12,9 +12,6 @@ namespace Dataset
 
         RtlAsyncDelegate _rtlCallback;
 
-        private double Peak, Peak2, Max, Max2, Min, Min2, Average, Average2, Freq, Freq2;
-        private double Period, Period2, PosWidth, PosWidth2, NegWidth, NegWidth2, DutyRate, DutyRate2;
-        private double RiseTime, RiseTime2, Vrms, Vrms2, Vamp, Vamp2, FallTime, FallTime2, Phase;
 
         private bool bRs232IsOpen;
         private Form1.AsyncUartSendHandler f;

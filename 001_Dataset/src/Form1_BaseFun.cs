@@ -383,7 +383,6 @@ namespace Dataset
             this.label157.Text = DstingsRes.StringNoAddressCode;
             this.label148.Text = DstingsRes.StringNoAddressCode;
 
-            this.label57.Text = DstingsRes.StringNoCommandCode;
             this.label68.Text = DstingsRes.StringNoCommandCode;
             this.label83.Text = DstingsRes.StringNoCommandCode;
             this.label92.Text = DstingsRes.StringNoCommandCode;
