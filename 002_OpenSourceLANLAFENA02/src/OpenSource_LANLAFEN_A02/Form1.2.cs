@@ -126,6 +126,7 @@ namespace OpenSource_LANLAFEN_A02
             InitializeComponent();
             autoTimer = new System.Timers.Timer(200.0);
             autoTimer.Elapsed += new System.Timers.ElapsedEventHandler(autoHandler);
+            autoTimer.SynchronizingObject = this;                 //在界面线程执行 autoHandler（它会刷新控件）
             autoTimer.AutoReset = false;
             autoTimer.Enabled = false;
             but_StartDevice.Text = DstingsRes.StringStart;          //"Start";

@@ -7,6 +7,7 @@ namespace OpenSource_LANLAFEN_A02
     using System.Drawing.Printing;
     using System.IO.Ports;
     using System.Runtime.CompilerServices;
+    using System.Runtime.InteropServices;
     using System.Windows.Forms;
 
     public partial class Form1 : Form
@@ -660,6 +661,14 @@ namespace OpenSource_LANLAFEN_A02
             {
                 index = this.m_SaveFileForm.comboBox_Save_DataSource.SelectedIndex;
                 num2 = this.m_SaveFileForm.GetTypeValue();
+                List<GCHandle> pins = new List<GCHandle>();     //保存期间固定数据数组，指针在SaveAsText读完前不会失效
+                foreach (FILTERED_DATA_SET set in this.m_structFiltDataSet)
+                {
+                    pins.Add(GCHandle.Alloc(set.XdataFilt, GCHandleType.Pinned));
+                    pins.Add(GCHandle.Alloc(set.YdataFilt, GCHandleType.Pinned));
+                    pins.Add(GCHandle.Alloc(set.YLOGdataFilt, GCHandleType.Pinned));
+                    pins.Add(GCHandle.Alloc(set.PhasedataFilt, GCHandleType.Pinned));
+                }
                 if (this.m_SaveFileForm.GetSaveWay())
                 {
                     List<SaveData2File.SaveStruct> list = new List<SaveData2File.SaveStruct>();
@@ -670,7 +679,7 @@ namespace OpenSource_LANLAFEN_A02
                             SaveData2File.SaveStruct item = new SaveData2File.SaveStruct();
                             item.type = num2;
                             item.offset = 0;
-                            item.dataSize = this.m_structFiltDataSet[i].CurrentIdx - 1;
+                            item.dataSize = this.m_structFiltDataSet[i].CurrentIdx + 1;
                             item.divideNum = 1;
                             item.str = this.m_structFiltDataSet[i].strInfo;
                             if (this.m_PresentationMode.Equals((byte) 1))
@@ -738,7 +747,11 @@ namespace OpenSource_LANLAFEN_A02
                     {
                         ptr = (IntPtr) ((void*) numRef10);
                     }
-                    text.SaveAsText(zero, p, ptr, 0, this.m_structFiltDataSet[index].CurrentIdx - 1, 1, num2);
+                    text.SaveAsText(zero, p, ptr, 0, this.m_structFiltDataSet[index].CurrentIdx + 1, 1, num2);
+                }
+                foreach (GCHandle pin in pins)
+                {
+                    pin.Free();
                 }
             }
         }

@@ -246,13 +246,27 @@ namespace OpenSource_LANLAFEN_A02
 				Amp_PhaseDiff_V =0.0f;
 				Amp_PhaseDiff = 0.0f;
 			}
+			
+			//钉住曲线显示选择（全部/无/第1~10组）
+			public static readonly NailedCurveShowInfo ShowNone = new NailedCurveShowInfo();
+			public static readonly NailedCurveShowInfo ShowAll = new NailedCurveShowInfo();
+			public static readonly NailedCurveShowInfo Show1 = new NailedCurveShowInfo();
+			public static readonly NailedCurveShowInfo Show2 = new NailedCurveShowInfo();
+			public static readonly NailedCurveShowInfo Show3 = new NailedCurveShowInfo();
+			public static readonly NailedCurveShowInfo Show4 = new NailedCurveShowInfo();
+			public static readonly NailedCurveShowInfo Show5 = new NailedCurveShowInfo();
+			public static readonly NailedCurveShowInfo Show6 = new NailedCurveShowInfo();
+			public static readonly NailedCurveShowInfo Show7 = new NailedCurveShowInfo();
+			public static readonly NailedCurveShowInfo Show8 = new NailedCurveShowInfo();
+			public static readonly NailedCurveShowInfo Show9 = new NailedCurveShowInfo();
+			public static readonly NailedCurveShowInfo Show10 = new NailedCurveShowInfo();
 		}
 		
 		/// <summary>
-		/// A single marker object is created with the form and reused. Calling ResetStaticVariable
-		/// clears it in place instead of replacing it.
+		/// Starts at ShowNone, which draws only the live data set; the show choice switches it
+		/// to one of the static values above.
 		/// </summary>
-		public NailedCurveShowInfo m_ShowNailCurv = new NailedCurveShowInfo();
+		public NailedCurveShowInfo m_ShowNailCurv = NailedCurveShowInfo.ShowNone;
 		
 		//-----------------------------------------------------------
 		//--------画直线拟合
@@ -301,16 +315,41 @@ namespace OpenSource_LANLAFEN_A02
 		public bool m_RMS_source = false;
 		
 		//设定x轴是哪个源
-		public  int m_AxisX_Source = 1;//初始值是A源
-		/// <summary>
-		/// InitializeComponent must run first. Until it has, every control field above is null.
-		/// </summary>
-		public Form1()
+		public  int m_AxisX_Source = 0;//初始值是A源
+		
+		//数据缓存（iCnt 16位回绕，0~65535）
+		public const int DataArrayLength = 65536;
+		public double[] g_chADataArray = new double[DataArrayLength];              //X 频率(kHz)
+		public double[] g_chADataArrayLog = new double[DataArrayLength];           //20·log10(X)
+		public double[] g_chBDataArray = new double[DataArrayLength];              //Y 幅值或比值
+		public double[] g_chBDataArrayLog = new double[DataArrayLength];           //20·log10(Y)
+		public double[] g_PhaseDataArray = new double[DataArrayLength];            //相位差(°)
+		
+		//拟合结果及中间数组
+		public double[] g_chBDataArray_LeastSquares = new double[DataArrayLength]; //三阶
+		public double[] g_chBDataArray_2Order = new double[DataArrayLength];       //二阶
+		public double[] g_chBDataArray_Linear = new double[DataArrayLength];       //线性
+		public double[] g_chBDataArray_Log = new double[DataArrayLength];          //对数
+		public double[] g_chBDataArray_zhishu = new double[DataArrayLength];       //指数
+		public double[] m_XLnArray = new double[DataArrayLength];
+		public double[] m_YLnDataArray = new double[DataArrayLength];
+		public double[] m_YExponential = new double[DataArrayLength];
+		public int g_LeastSquaresCnt = 0;
+		public bool g_AnyFit_on = false;
+		
+		//示例数据
+		public double[] Demo_chADataArray = new double[100];
+		public double[] Demo_chBDataArray = new double[100];
+		public double[] Demo_PhaseArray = new double[100];
+		
+		//相位差显示范围 180:-180~180  360:0~360
+		public int m_PhaseDiff180_360 = 360;
+		
+		//频响显示方式 与 m_PresentationMode 对应
+		public enum Freq_PresentationMode
 		{
-			//
-			// The InitializeComponent() call is required for Windows Forms designer support.
-			//
-			InitializeComponent();
+			Mode_Log = 1,           //dB
+			Mode_Line = 2           //线性
 		}
 		
 		/// <summary>

@@ -131,9 +131,9 @@ namespace SaveData2File
                 using (StreamWriter sw = new StreamWriter(mypath, false))
                 {
                     double data = 0;
-                    uint ppc = (uint)pbuffer + offset;
-                    uint ppc2 = (uint)pbuffer2 + offset;
-                    uint ppc3 = (uint)pbuffer3 + offset;
+                    long ppc = (long)pbuffer + offset;
+                    long ppc2 = (long)pbuffer2 + offset;
+                    long ppc3 = (long)pbuffer3 + offset;
 
 
                     unsafe
@@ -210,9 +210,9 @@ namespace SaveData2File
             using(StreamWriter writer = new StreamWriter(mypath, false))
             {
                 double data = 0;
-                uint ppc = 0;
-                uint ppc2 = 0;
-                uint ppc3 = 0;
+                long ppc = 0;
+                long ppc2 = 0;
+                long ppc3 = 0;
 
                 SaveInfo(writer, DivideNUm);
                 string my_str_data = "";
@@ -224,9 +224,9 @@ namespace SaveData2File
                     for(int k=0;k<sParams.Count;++k)
                     {
                         SaveStruct tmp = sParams[k];
-                        ppc = (uint)(tmp.p0) + tmp.offset;
-                        ppc2 = (uint)(tmp.p1) + tmp.offset;
-                        ppc3 = (uint)(tmp.p2) + tmp.offset;
+                        ppc = (long)(tmp.p0) + tmp.offset;
+                        ppc2 = (long)(tmp.p1) + tmp.offset;
+                        ppc3 = (long)(tmp.p2) + tmp.offset;
                         ps = (double*)(ppc);
                         ps2 = (double*)(ppc2);
                         ps3 = (double*)(ppc3);
