@@ -6,11 +6,12 @@ cd "$(dirname "$(readlink -f "$0")")"
 declare -A PROJECT=(
   [Dataset]=001_Dataset/Dataset.csproj
   [OpenSource_LANLAFEN_A02]=002_OpenSourceLANLAFENA02/OpenSource_LANLAFEN_A02.csproj
+  [DataOutput]=003_DataOutput/DataOutput.csproj
   [OscControlCommands]=005_OscControlCommands/OscControlCommands.csproj
   [DeCoderLibrary]=004_DeCoderLibrary/DeCoderLibrary.csproj
   [DecoderExample]=examples/DecoderExample/DecoderExample.csproj
 )
-TEST_LIST=(Dataset OpenSource_LANLAFEN_A02 OscControlCommands DeCoderLibrary)
+TEST_LIST=(Dataset OpenSource_LANLAFEN_A02 DataOutput DeCoderLibrary OscControlCommands)
 
 build() { dotnet build "$1" -nologo -v q -clp:NoSummary || { echo "BUILD FAILED: $1"; exit 1; }; }
 

@@ -14,35 +14,12 @@ namespace DataOutput
     public partial class Form1 : Form
     {
         //用于保存二代示波器Model
-        private byte byOscModel = 0x0;
 
-        private int m_SignleBrowseRes = 0; // cache localfile read state
-        private ProbesInfo m_ProbesFilesInfo;
 
         // current deal with
-        private bool m_IsCurrentProbesch8 = false;
-        private double g_CurrentConstch8;
 
-        private bool g_OSCCascade = false;
-        private bool g_2ndOSC_On = false;
-        private bool g_3rdOSC_On = false;
-        private bool g_4thOSC_On = false;
 
-        private bool ifDBZeroOrByte = false;
         #region PC cache
-        private TextBox txtBoxPCCachePath;
-        Panel panelCurrentProbesch8;
-        Panel panelCurrentProbesCustomizech8;
-        TextBox txtBoxCurrentProbesUnitch8;
-        Label labCurrentProbesMinBUnitch8;
-        TextBox txtBoxCurrentProbesMaxAch8;
-        TextBox txtBoxCurrentProbesMaxVch8;
-        TextBox txtBoxCurrentProbesMinAch8;
-        TextBox txtBoxCurrentProbesMinVch8;
-        Label labCurrentProbesMinAUnitch8;
-        ComboBox cobBoxCurrentProbesch8;
-        CheckBox checkBoxCurrentProbesch8;
-        Label labelPureName;
         #region Model
         private void currentProbesch8()
         {
@@ -250,12 +227,9 @@ namespace DataOutput
             }
         }
 
-        double g_CurrentRatioch8;
 
         #endregion
         #endregion
-        public string m_TXTFileExtension;// "csv"
-        public string m_sSplit; // " " or ","
         private void rButTxT_CheckedChanged(object sender, EventArgs e)
         {
             m_TXTFileExtension = "txt";
@@ -267,8 +241,6 @@ namespace DataOutput
             m_TXTFileExtension = "csv";
             m_sSplit = ",";
         }
-        string Unitch8;
-        private string m_model = "UD11";
 
         private void butPCCacheBrowse_Click(object sender, EventArgs e)
         {
@@ -279,7 +251,10 @@ namespace DataOutput
             ofd.CheckPathExists = true;
             ofd.CheckFileExists = true;
             ofd.InitialDirectory = Application.StartupPath + @"\";
-            ofd.ShowDialog();
+            if (ofd.ShowDialog() != DialogResult.OK)
+            {
+                return;
+            }
 
             if (ofd == null)
             {
@@ -309,7 +284,6 @@ namespace DataOutput
             txtBoxPCCachePath.Text = ofd.FileName;
             labelPureName.Text = m_cur_PCcachePureName;
         }
-        public string m_cur_PCcachePureName;
         #region The function need to evaluate
         // ReadConfigInfoParams: The domination struct to control the Cache file
         private bool ReadConfigInfoParams_2nd(BinaryReader _br, MyIQueueMomoryVbias _MomoryVbias, MyIQueueMomoryParamFrameInfo _MomoryInfo)
@@ -711,6 +685,244 @@ namespace DataOutput
                 _file = new FileStream(strName, FileMode.Open, FileAccess.ReadWrite);
                 _br = new BinaryReader(_file);
                 if (g_3rdOSC_On)
+                {
+                    for (Int32 cnt = 0; cnt < _IQueueMomoryCnt; cnt++)
+                    {
+                        List<Byte> ListbyTest = new List<Byte>();
+                        for (UInt32 num1 = 0; num1 < dataShot; num1++)
+                        {
+                            ListbyTest.Add(_br.ReadByte());
+                        }
+                        _IQueueScreen.Add(ListbyTest);
+                    }
+                }
+                _br.Close();
+                _file.Close();
+                _file.Dispose();
+            }
+        }
+
+        // LoadPCCacheFile: 1st-OSC ConfigInfoParams, 2nd/3rd/4th-OSC ConfigInfoParams, frame count, 1st-OSC frames
+        // the frames of the 2nd/3rd/4th OSC are in <file>_2nd, <file>_3rd, <file>_4th
+        // return: 0 invalidate filename or direcorty, -1 no related data files, -2 read files error, >=1 frame count
+        private int LoadPCCacheFile(string strFullName)
+        {
+            if (string.IsNullOrEmpty(strFullName) || !File.Exists(strFullName))
+            {
+                return 0;
+            }
+            g_IQueueMomory.Clear();
+            g_IQueueMomory_2nd.Clear();
+            g_IQueueMomory_3rd.Clear();
+            g_IQueueMomory_4th.Clear();
+            g_OSCCascade = false;
+            g_2ndOSC_On = false;
+            g_3rdOSC_On = false;
+            g_4thOSC_On = false;
+
+            Int32 _IQueueMomoryCnt = 0;
+            FileStream _file = null;
+            BinaryReader _br = null;
+            try
+            {
+                _file = new FileStream(strFullName, FileMode.Open, FileAccess.Read);
+                _br = new BinaryReader(_file);
+                if (!ReadConfigInfoParams(_br, g_IQueueMomoryVbias, g_IQueueMomoryFrameInfo))
+                {
+                    return -2;
+                }
+                ReadConfigInfoParams_2nd(_br, g_IQueueMomoryVbias_2nd, g_IQueueMomoryFrameInfo_2nd);
+                ReadConfigInfoParams_3rd(_br, g_IQueueMomoryVbias_3rd, g_IQueueMomoryFrameInfo_3rd);
+                ReadConfigInfoParams_4th(_br, g_IQueueMomoryVbias_4th, g_IQueueMomoryFrameInfo_4th);
+                g_OSCCascade = g_2ndOSC_On || g_3rdOSC_On || g_4thOSC_On;
+
+                if ((g_2ndOSC_On && !File.Exists(strFullName + "_2nd"))
+                    || (g_3rdOSC_On && !File.Exists(strFullName + "_3rd"))
+                    || (g_4thOSC_On && !File.Exists(strFullName + "_4th")))
+                {
+                    return -1;
+                }
+
+                _IQueueMomoryCnt = _br.ReadInt32();
+                if (_IQueueMomoryCnt < 1)
+                {
+                    return -2;
+                }
+                ReadIQueueMomoryData(_br, _IQueueMomoryCnt, g_IQueueMomoryFrameInfo.dataShot, g_IQueueMomory);
+
+                if (g_2ndOSC_On)
+                {
+                    ReadIQueueMomoryData_2nd(strFullName + "_2nd", _file, _br, _IQueueMomoryCnt, g_IQueueMomoryFrameInfo_2nd.dataShot, g_IQueueMomory_2nd);
+                }
+                if (g_3rdOSC_On)
+                {
+                    ReadIQueueMomoryData_3rd(strFullName + "_3rd", _file, _br, _IQueueMomoryCnt, g_IQueueMomoryFrameInfo_3rd.dataShot, g_IQueueMomory_3rd);
+                }
+                if (g_4thOSC_On)
+                {
+                    ReadIQueueMomoryData_4th(strFullName + "_4th", _file, _br, _IQueueMomoryCnt, g_IQueueMomoryFrameInfo_4th.dataShot, g_IQueueMomory_4th);
+                }
+            }
+            catch (Exception ex)
+            {
+                ex.GetHashCode();
+                return -2;
+            }
+            finally
+            {
+                if (_br != null)
+                {
+                    _br.Close();
+                }
+            }
+            m_cur_PCcachePureName = Path.GetFileNameWithoutExtension(strFullName);
+            return _IQueueMomoryCnt;
+        }
+
+        // ReadConfigInfoParams: 1st-OSC, the same order as the 2nd/3rd/4th-OSC
+        private bool ReadConfigInfoParams(BinaryReader _br, MyIQueueMomoryVbias _MomoryVbias, MyIQueueMomoryParamFrameInfo _MomoryInfo)
+        {
+            //the variables here the order of the varianle definition HHHere {}MyIQueueMomory::ConfigInfoParams
+            bool bOSC_On = _br.ReadBoolean();
+            if (!bOSC_On)
+            {
+                return false;
+            }
+            switch (byOscModel)
+            {
+                case 0x2: {
+                        //UD10 has ZrroUniInt
+                        _MomoryVbias.ZrroUniInt = _br.ReadInt32();
+                        break;
+                    }
+                case 0x1:   //1102CAL	
+                    break;
+                case 0x3:   //2202CAL
+                    break;
+                default:
+                    break;
+            }
+            if (ifDBZeroOrByte)
+            {
+                //double
+                _MomoryVbias.VbiasZero05v = _br.ReadDouble();
+                _MomoryVbias.VbiasZero15v = _br.ReadDouble();
+                _MomoryVbias.VbiasZero02v = _br.ReadDouble();
+                _MomoryVbias.VbiasZero12v = _br.ReadDouble();
+                _MomoryVbias.VbiasZero01v = _br.ReadDouble();
+                _MomoryVbias.VbiasZero11v = _br.ReadDouble();
+                _MomoryVbias.VbiasZero0500mv = _br.ReadDouble();
+                _MomoryVbias.VbiasZero1500mv = _br.ReadDouble();
+                _MomoryVbias.VbiasZero0200mv = _br.ReadDouble();
+                _MomoryVbias.VbiasZero1200mv = _br.ReadDouble();
+                _MomoryVbias.VbiasZero0100mv = _br.ReadDouble();
+                _MomoryVbias.VbiasZero1100mv = _br.ReadDouble();
+                _MomoryVbias.VbiasZero050mv = _br.ReadDouble();
+                _MomoryVbias.VbiasZero150mv = _br.ReadDouble();
+                _MomoryVbias.VbiasZero020mv = _br.ReadDouble();
+                _MomoryVbias.VbiasZero120mv = _br.ReadDouble();
+            }
+            else
+            {
+                //byte
+                _MomoryVbias.VbiasZero05v = _br.ReadByte();
+                _MomoryVbias.VbiasZero15v = _br.ReadByte();
+                _MomoryVbias.VbiasZero02v = _br.ReadByte();
+                _MomoryVbias.VbiasZero12v = _br.ReadByte();
+                _MomoryVbias.VbiasZero01v = _br.ReadByte();
+                _MomoryVbias.VbiasZero11v = _br.ReadByte();
+                _MomoryVbias.VbiasZero0500mv = _br.ReadByte();
+                _MomoryVbias.VbiasZero1500mv = _br.ReadByte();
+                _MomoryVbias.VbiasZero0200mv = _br.ReadByte();
+                _MomoryVbias.VbiasZero1200mv = _br.ReadByte();
+                _MomoryVbias.VbiasZero0100mv = _br.ReadByte();
+                _MomoryVbias.VbiasZero1100mv = _br.ReadByte();
+                _MomoryVbias.VbiasZero050mv = _br.ReadByte();
+                _MomoryVbias.VbiasZero150mv = _br.ReadByte();
+                _MomoryVbias.VbiasZero020mv = _br.ReadByte();
+                _MomoryVbias.VbiasZero120mv = _br.ReadByte();
+            }
+            //double
+            _MomoryVbias.Vscale_5v_ch0 = _br.ReadDouble();
+            _MomoryVbias.Vscale_5v_ch1 = _br.ReadDouble();
+            _MomoryVbias.Vscale_2v_ch0 = _br.ReadDouble();
+            _MomoryVbias.Vscale_2v_ch1 = _br.ReadDouble();
+            _MomoryVbias.Vscale_1v_ch0 = _br.ReadDouble();
+            _MomoryVbias.Vscale_1v_ch1 = _br.ReadDouble();
+            _MomoryVbias.Vscale_500mv_ch0 = _br.ReadDouble();
+            _MomoryVbias.Vscale_500mv_ch1 = _br.ReadDouble();
+            _MomoryVbias.Vscale_200mv_ch0 = _br.ReadDouble();
+            _MomoryVbias.Vscale_200mv_ch1 = _br.ReadDouble();
+            _MomoryVbias.Vscale_100mv_ch0 = _br.ReadDouble();
+            _MomoryVbias.Vscale_100mv_ch1 = _br.ReadDouble();
+            _MomoryVbias.Vscale_50mv_ch0 = _br.ReadDouble();
+            _MomoryVbias.Vscale_50mv_ch1 = _br.ReadDouble();
+            _MomoryVbias.Vscale_20mv_ch0 = _br.ReadDouble();
+            _MomoryVbias.Vscale_20mv_ch1 = _br.ReadDouble();
+            _MomoryInfo.nDescriptor = _br.ReadInt32();//int
+            //BYTE
+            _MomoryInfo.channelMask = _br.ReadByte();
+            //BYTE
+            _MomoryInfo.KnobSelect = _br.ReadByte();
+            _MomoryInfo.KnobSelectComboIdx = _br.ReadByte();
+            switch (byOscModel)
+            {
+                case 0x2: {
+                        //加载bx_xx自身时间增长率，设计时间8BY需要加1BY
+                        _MomoryInfo.ComboNSSelectedIndex = _br.ReadByte();
+                        break;
+                    }
+                case 0x1:   //1102CAL	
+                    break;
+                case 0x3:   //2202CAL
+                    break;
+                default:
+                    break;
+            }
+            //BYTE
+            _MomoryInfo.KnobVoltageSelect = _br.ReadByte();
+            _MomoryInfo.KnobVoltageSelect2 = _br.ReadByte();
+            _MomoryInfo.ch1CoupleFlg = _br.ReadByte();
+            _MomoryInfo.ch2CoupleFlg = _br.ReadByte();
+            _MomoryInfo.LogicAnalyzerSelect = _br.ReadByte();
+            //int
+            _MomoryInfo.dataShot = _br.ReadUInt32();
+            //double
+            _MomoryInfo.dataNumPerPixar = _br.ReadDouble();
+            _MomoryInfo.currentFreq = _br.ReadDouble();
+            //int
+            _MomoryInfo.pBufferIndex = _br.ReadUInt32();
+            //int
+            _MomoryInfo.probeX1X10X20X50X100 = _br.ReadInt32();
+            _MomoryInfo.probeX1X10X20X50X100_2 = _br.ReadInt32();
+            _MomoryInfo.reserved3 = _br.ReadInt32();
+            _MomoryInfo.reserved2 = _br.ReadInt32();
+            _MomoryInfo.reserved1 = _br.ReadInt32();
+            _MomoryInfo.reserved0 = _br.ReadInt32();
+            return true;
+        }
+
+        // read all the data within 1st-OSC-Cache
+        private void ReadIQueueMomoryData(BinaryReader _br, Int32 _IQueueMomoryCnt, UInt32 dataShot, List<List<Byte>> _IQueueScreen)
+        {
+            for (Int32 cnt = 0; cnt < _IQueueMomoryCnt; cnt++)
+            {
+                List<Byte> ListbyTest = new List<Byte>();
+                for (UInt32 num1 = 0; num1 < dataShot; num1++)
+                {
+                    ListbyTest.Add(_br.ReadByte());
+                }
+                _IQueueScreen.Add(ListbyTest);
+            }
+        }
+        // read all the data within 4th-OSC-Cache
+        private void ReadIQueueMomoryData_4th(string strName, FileStream _file, BinaryReader _br, Int32 _IQueueMomoryCnt, UInt32 dataShot, List<List<Byte>> _IQueueScreen)
+        {
+            if (g_OSCCascade)
+            {
+                _file = new FileStream(strName, FileMode.Open, FileAccess.ReadWrite);
+                _br = new BinaryReader(_file);
+                if (g_4thOSC_On)
                 {
                     for (Int32 cnt = 0; cnt < _IQueueMomoryCnt; cnt++)
                     {

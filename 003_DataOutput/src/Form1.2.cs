@@ -139,7 +139,7 @@ namespace DataOutput
             //搜索Xml文件
             m_ProbesFilesInfo.ProbeFileCnt = 0;
             m_ProbesFilesInfo.probeFile = new FileInfo[50];
-            if (0 != SearchProbesXml("Probes"))
+            SearchProbesXml("Probes");
             {
                 m_ProbesFilesInfo.startItemNum = 100000;
                 m_ProbesFilesInfo.startItemNum_A= 100000;

@@ -6,52 +6,6 @@ namespace DataOutput
 
     public partial class Form1 : Form
     {
-        private ProbesInfo m_ProbesFilesInfo;
-        private bool m_IsCurrentProbeschB;
-        private double g_CurrentConstchB;
-        private bool m_IsCurrentProbeschC;
-        private double g_CurrentConstchC;
-        private bool m_IsCurrentProbeschD;
-        private double g_CurrentConstchD;
-        private Panel panelCurrentProbeschB;
-        private Panel panelCurrentProbesCustomizechB;
-        private TextBox txtBoxCurrentProbesUnitchB;
-        private Label labCurrentProbesMinBUnitchB;
-        private TextBox txtBoxCurrentProbesMaxAchB;
-        private TextBox txtBoxCurrentProbesMaxVchB;
-        private TextBox txtBoxCurrentProbesMinAchB;
-        private TextBox txtBoxCurrentProbesMinVchB;
-        private Label labCurrentProbesMinAUnitchB;
-        private ComboBox cobBoxCurrentProbeschB;
-        private CheckBox checkBoxCurrentProbeschB;
-        private Panel panelCurrentProbeschC;
-        private Panel panelCurrentProbesCustomizechC;
-        private TextBox txtBoxCurrentProbesUnitchC;
-        private TextBox txtBoxCurrentProbesMaxAchC;
-        private Label labCurrentProbesMinBUnitchC;
-        private TextBox txtBoxCurrentProbesMaxVchC;
-        private TextBox txtBoxCurrentProbesMinAchC;
-        private TextBox txtBoxCurrentProbesMinVchC;
-        private Label labCurrentProbesMinAUnitchC;
-        private ComboBox cobBoxCurrentProbeschC;
-        private CheckBox checkBoxCurrentProbeschC;
-        private Panel panelCurrentProbeschD;
-        private Panel panelCurrentProbesCustomizechD;
-        private TextBox txtBoxCurrentProbesUnitchD;
-        private Label labCurrentProbesMinBUnitchD;
-        private TextBox txtBoxCurrentProbesMaxAchD;
-        private TextBox txtBoxCurrentProbesMaxVchD;
-        private TextBox txtBoxCurrentProbesMinAchD;
-        private TextBox txtBoxCurrentProbesMinVchD;
-        private Label labCurrentProbesMinAUnitchD;
-        private ComboBox cobBoxCurrentProbeschD;
-        private CheckBox checkBoxCurrentProbeschD;
-        private double g_CurrentRatiochB;
-        private double g_CurrentRatiochC;
-        private double g_CurrentRatiochD;
-        private string UnitchB;
-        private string UnitchC;
-        private string UnitchD;
 
         private void currentProbeschB()
         {

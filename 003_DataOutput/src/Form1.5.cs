@@ -164,7 +164,7 @@ namespace DataOutput
         {
             //准备输出文件名
             if (m_OutFileNameType == 0)
-                m_OutFileName = System.DateTime.Now.ToString("yyMMddHHmmss");
+                m_OutFileName = System.DateTime.Now.ToString("yyMMddHHmmssfff");
             else if (m_OutFileNameType == 1)
                 m_OutFileName = m_cur_PCcachePureName;
 
@@ -683,7 +683,7 @@ namespace DataOutput
                 nFileLimit = 1000000;
                 sFilePath = string.Format("{0}\\{1}_{2}.{3}", _strFilePCCache, _strUserFileNae, nDataNum, sType);
                 nDataNum++;
-                aFile = new FileStream(sFilePath, FileMode.OpenOrCreate, FileAccess.ReadWrite);
+                aFile = new FileStream(sFilePath, FileMode.Create, FileAccess.ReadWrite);
                 sw = new StreamWriter(aFile);
 
                 //加入机型
@@ -773,7 +773,7 @@ namespace DataOutput
                             nDataNum++;
 
                             nDS4 = 0;
-                            aFile = new FileStream(sFilePath, FileMode.OpenOrCreate, FileAccess.ReadWrite);
+                            aFile = new FileStream(sFilePath, FileMode.Create, FileAccess.ReadWrite);
                             sw = new StreamWriter(aFile);
 
                         }

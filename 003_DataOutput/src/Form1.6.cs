@@ -7,7 +7,6 @@ namespace DataOutput
 {
     public partial class Form1 : Form
     {
-        private int m_FolderFileType;
 
 
         private void GetConfigInfoParams_2nd(ref double scale1, ref double cur1, ref double vbz1, ref double scale2, ref double cur2, ref double vbz2)
@@ -366,6 +365,7 @@ namespace DataOutput
 
         private bool GetMultiNode(string path, string folderName)
         {
+            m_FileFullNameList.Clear();
             if (!Directory.Exists(path))
             {
                 return false;
@@ -381,7 +381,6 @@ namespace DataOutput
             TreeNode treeNode = treeViewBatchLoad.Nodes.Add(folderName);
             TreeNode node = null;
             string text = "";
-            m_FileFullNameList.Clear();
             for (int i = 0; i < num; i++)
             {
                 node = treeNode.Nodes.Add(m_BatchBrowseDir[i].Name);
@@ -698,7 +697,10 @@ namespace DataOutput
 
         private void buttonOpenPath_Click(object sender, EventArgs e)
         {
-            Process.Start(m_OutFolderPath);
+            if (Environment.OSVersion.Platform == PlatformID.Unix)
+                Process.Start("xdg-open", "\"" + m_OutFolderPath + "\"");//Mono 不能用外壳打开文件夹
+            else
+                Process.Start(m_OutFolderPath);
         }
 
         private void textBoxHeadScard_TextChanged(object sender, EventArgs e)

@@ -30,6 +30,21 @@ namespace DataOutput
             public double g_Ich7_const;
             public double g_Vch8_const;
             public double g_Ich8_const;
+            public int ProbeFileCnt;
+            public FileInfo[] probeFile;
+            public int startItemNum;
+            public int startItemNum_A;
+            public int startItemNum_C;
+            public int startItemNum_D;
+            public int startItemNum_5;
+            public int startItemNum_6;
+            public int startItemNum_7;
+            public int startItemNum_8;
+            public string Unit;
+            public double ParameterV_0;
+            public double ParameterU_0;
+            public double ParameterV_1;
+            public double ParameterU_1;
         };
 
         private Thread thrWrite;
