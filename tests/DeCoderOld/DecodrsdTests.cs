@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.Linq;
 using DeCoderLibrary;
+using Tests.DeCoder;
 using Xunit;
 using Mode = DeCoderLibrary.dpubGloble.DecodingMode;
 
@@ -23,7 +24,8 @@ namespace Tests.DeCoderOld
         [Fact]
         public void Uart_decodes_on_first_call_with_params_set_before_and_keeps_its_own_list()
         {
-            Decodrsd d = new OldBusSignal().Uart(0x48, 0x69, 0x21).Feed(Analog(), 1);
+            BusSamples s = new BusSamples().Put(true, true, 10 * BusSamples.Bit).Uart(0x48, 1, 2).Uart(0x69, 1, 2).Uart(0x21, 1, 12);
+            Decodrsd d = OldBusSignal.Feed(s, Analog(), 1);
             d._setParams(Mode.UART, 0, 9600);
             d._setParams(Mode.UART, 4, 2);
             d._setParams(Mode.UART, 5, 2);                 // idle-high line
@@ -37,7 +39,7 @@ namespace Tests.DeCoderOld
         [Fact]
         public void I2c_decodes_address_and_data_with_ack()
         {
-            Decodrsd d = new OldBusSignal().I2c(0xA0, 0x12, 0x34).Feed(Analog(), 0x11);
+            Decodrsd d = OldBusSignal.Feed(new BusSamples().I2c(0xA0, 0x12, 0x34), Analog(), 0x11);
             d._ExecuteDecoding(Mode.I2C);
             List<IIC_RESULT_DETAILED> r = d.result.iic_result_1.Single().Iiic_Result;
             Assert.Equal(new[] { 0xA0, 0x12, 0x34 }, r.Select(x => (int)x.data_val));
@@ -47,7 +49,7 @@ namespace Tests.DeCoderOld
         [Fact]
         public void Can_two_wire_decodes_data_frame()
         {
-            Decodrsd d = new OldBusSignal().Can2(0x123, 0xAB, 0xCD).Feed(Analog(), 0x11);
+            Decodrsd d = OldBusSignal.Feed(new BusSamples().Can(0x123, false, false, 2, new[] { 0xAB, 0xCD }, true), Analog(), 0x11);
             d._setParams(Mode.CAN, 7, 2);                  // LinkMode_d: CANH/CANL merged
             d._ExecuteDecoding(Mode.CAN);
             CAN_RESULT_1 f = d.result.can_result_1.Single();
@@ -58,7 +60,7 @@ namespace Tests.DeCoderOld
         [Fact]
         public void Lin_decodes_id_and_data()
         {
-            Decodrsd d = new OldBusSignal().Lin(0x23, 0x11, 0x22, 0x33).Feed(Analog(), 1);
+            Decodrsd d = OldBusSignal.Feed(new BusSamples().Lin(0x23, 0x11, 0x22, 0x33), Analog(), 1);
             d._ExecuteDecoding(Mode.LIN);
             LIN_RESULT_DETAILED f = d.result.lin_result_1.Single().Ilin_Result.Single();
             Assert.Equal(0x23, f.FrameId_Data);
@@ -71,7 +73,7 @@ namespace Tests.DeCoderOld
         public void Spi_decodes_words_on_the_selected_edge_while_cs_is_active(int cpol, int cpha, int order)
         {
             OldBusSignal s = new OldBusSignal().Spi(cpol, cpha, order == 1, new[] { 0x12, 0xB4 }, new[] { 0xC8, 0x6E });
-            Decodrsd d = s.Feed(New(dpubGloble.dpubchannelType.digital, 0xF0, dpubGloble.dpubchannelType.Analog, 0), 1);
+            Decodrsd d = OldBusSignal.Feed(s, New(dpubGloble.dpubchannelType.digital, 0xF0, dpubGloble.dpubchannelType.Analog, 0), 1);
             d._setParams(Mode.SPI, 3, 3);                  // CLK 0, MOSI 1, MISO 2: chA bits 0x10, 0x20, 0x40; CS 3: 0x80
             d._setParams(Mode.SPI, 5, cpol);
             d._setParams(Mode.SPI, 6, cpha);
@@ -87,7 +89,7 @@ namespace Tests.DeCoderOld
         public void Pretreatment_uses_adjusted_threshold_ends_one_sample_runs_and_maps_pixels()
         {
             OldBusSignal s = new OldBusSignal().L(200, 0, 4).L(50, 0x10, 1).L(50, 0, 11).L(200, 0, 1).L(50, 0, 7);
-            Decodrsd d = s.Feed(New(dpubGloble.dpubchannelType.Analog, 0, dpubGloble.dpubchannelType.digital, 0x10), 0x11);
+            Decodrsd d = OldBusSignal.Feed(s, New(dpubGloble.dpubchannelType.Analog, 0, dpubGloble.dpubchannelType.digital, 0x10), 0x11);
             // mean between first and last crossing = 1000 / 14 = 71, midpoint 125: 71 + (125 - 71) / 2
             Assert.Equal(98, d.pDcompress01.bthreshold);
             foreach (dpubDATACOMPRESS one in new[] { d.pDcompress01.Dcompress[2], d.pDcompress11.Dcompress[1] })
