@@ -340,7 +340,7 @@ namespace Tests.LANLAFEN
             timer.Start();
             Call(form, "butt_SaveFiles_Click", null, EventArgs.Empty);
             timer.Dispose();
-            return File.ReadAllLines(path + (csv ? ".csv" : ".txt"));
+            return File.Exists(path + (csv ? ".csv" : ".txt")) ? File.ReadAllLines(path + (csv ? ".csv" : ".txt")) : null;
         }
 
         static System.Collections.Generic.IEnumerable<Control> Descendants(Control c)
@@ -360,6 +360,9 @@ namespace Tests.LANLAFEN
             string path = Path.Combine(Path.GetTempPath(), "lanlafen_" + Guid.NewGuid().ToString("N"));
             try
             {
+                if (!all)
+                    using (var empty = Open())
+                        Assert.Null(Save(empty, csv, false, path));     // nothing acquired: no data row, no file
                 using (var form = Demo())
                 {
                     F<RadioButton>(form, "radioButton_Voltage").Checked = true;

@@ -747,7 +747,8 @@ namespace OpenSource_LANLAFEN_A02
                     {
                         ptr = (IntPtr) ((void*) numRef10);
                     }
-                    text.SaveAsText(zero, p, ptr, 0, this.m_structFiltDataSet[index].CurrentIdx + 1, 1, num2);
+                    if (this.m_structFiltDataSet[index].CurrentIdx > 0)     //空数据集不保存，与保存全部时一致
+                        text.SaveAsText(zero, p, ptr, 0, this.m_structFiltDataSet[index].CurrentIdx + 1, 1, num2);
                 }
                 foreach (GCHandle pin in pins)
                 {

@@ -1066,7 +1066,7 @@ namespace OpenSource_LANLAFEN_A02
             // radioXfre_CHA
             // 
             this.radioXfre_CHA.AutoSize = true;
-            this.radioXfre_CHA.Location = new System.Drawing.Point(100, 5);
+            this.radioXfre_CHA.Location = new System.Drawing.Point(130, 5);
             this.radioXfre_CHA.Size = new System.Drawing.Size(45, 17);
             this.radioXfre_CHA.Text = "chA";
             this.radioXfre_CHA.UseVisualStyleBackColor = true;
@@ -1077,7 +1077,7 @@ namespace OpenSource_LANLAFEN_A02
             // radioXfre_CHB
             // 
             this.radioXfre_CHB.AutoSize = true;
-            this.radioXfre_CHB.Location = new System.Drawing.Point(170, 5);
+            this.radioXfre_CHB.Location = new System.Drawing.Point(200, 5);
             this.radioXfre_CHB.Size = new System.Drawing.Size(45, 17);
             this.radioXfre_CHB.Text = "chB";
             this.radioXfre_CHB.UseVisualStyleBackColor = true;
