@@ -193,6 +193,7 @@ namespace DataOutput
         private void butOutput_Click(object sender, EventArgs e)
         {
             ProgressBarrw(0);
+            m_SignleBrowseRes = LoadPCCacheFile(txtBoxPCCachePath.Text);    //批量转换会改写已载入的数据，按第1页显示的文件重新载入
             if (m_SignleBrowseRes < 1)
             {
                 MessageBox.Show("No input files to transform.");
@@ -673,12 +674,12 @@ namespace DataOutput
             int iProBarnow = 0;
             #endregion
 
+            FileStream aFile = null;
             try
             {
                 string sFilePath = "";
                 double vch1, vch2;
                 #region 使用streamwriter
-                FileStream aFile = null;
                 StreamWriter sw = null;
                 nFileLimit = 1000000;
                 sFilePath = string.Format("{0}\\{1}_{2}.{3}", _strFilePCCache, _strUserFileNae, nDataNum, sType);
@@ -879,7 +880,12 @@ namespace DataOutput
                 Mbox(ex.Message, "");
                 try
                 {
-                    System.IO.Directory.Delete(_strFilePCCache, true);
+                    if (aFile != null)
+                        aFile.Close();
+                    for (int k = 1; k < nDataNum; k++)     //只删除本次转换写出的文件
+                        File.Delete(string.Format("{0}\\{1}_{2}.{3}", _strFilePCCache, _strUserFileNae, k, sType));
+                    if (m_FolderFileType == 0)
+                        System.IO.Directory.Delete(_strFilePCCache, false);     //结果文件夹此时为空才删除，不删其他文件
 
                 }
                 catch (Exception ex1)

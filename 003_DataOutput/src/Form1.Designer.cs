@@ -751,7 +751,7 @@ namespace DataOutput
             this.progressBarrw.Size = new System.Drawing.Size(585, 24);
             this.progressBarrw.Step = 1;
             this.progressBarrw.TabIndex = 4;
-            this.progressBarrw.Value = 23;
+            this.progressBarrw.Value = 0;
             // 
             // groupBox3
             // 
@@ -2658,7 +2658,7 @@ namespace DataOutput
             this.progressBatch.Size = new System.Drawing.Size(414, 24);
             this.progressBatch.Step = 1;
             this.progressBatch.TabIndex = 22;
-            this.progressBatch.Value = 23;
+            this.progressBatch.Value = 0;
             // 
             // labelBatchProgress
             // 

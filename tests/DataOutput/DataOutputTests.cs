@@ -43,10 +43,11 @@ namespace Tests.DataOutput
         {
             int res = (int)Call(f, "LoadPCCacheFile", path);
             SetField(f, "m_SignleBrowseRes", res);
+            if (res > 0) Field<TextBox>(f, "txtBoxPCCachePath").Text = path;
             return res;
         }
 
-        // clicks Output / BatchTransform and pumps messages until the writer thread re-enables the form
+        // clicks Output / BatchTransform and pumps messages until the writer thread re-enables the form; answers Mbox's message box
         static void RunWriter(global::DataOutput.Form1 f, string handler)
         {
             var g = Field<GroupBox>(f, "groupBox1");
@@ -55,7 +56,13 @@ namespace Tests.DataOutput
             g.EnabledChanged += h;
             Call(f, handler, null, EventArgs.Empty);
             var sw = Stopwatch.StartNew();
-            while (!done && sw.ElapsedMilliseconds < 20000) { Application.DoEvents(); Thread.Sleep(10); }
+            while (!done && sw.ElapsedMilliseconds < 20000)
+            {
+                Application.DoEvents();
+                Thread.Sleep(10);
+                foreach (Form box in Application.OpenForms.Cast<Form>().Where(x => x.GetType().Name == "MessageBoxForm").ToArray())
+                    box.BeginInvoke((Action)box.Close);
+            }
             g.EnabledChanged -= h;
             Assert.True(done, "writer did not finish");
         }
@@ -206,6 +213,42 @@ namespace Tests.DataOutput
             Assert.Equal(2, outs.Length);
             foreach (string o in outs)
                 Assert.Equal(2 + 120 - 100, File.ReadAllLines(Directory.GetFiles(o).Single()).Length);
+        }
+
+        [Fact]
+        public void OutputAfterABatchConvertsTheFileTabOneShows()
+        {
+            string one = Scope.Write(Path.Combine(dir, "one.OSCH02_PCCache"), 2, 1, new Scope { B = 200 });
+            Directory.CreateDirectory(Path.Combine(dir, "batch", "b"));
+            Scope.Write(Path.Combine(dir, "batch", "b", "b.OSCH02_PCCache"), 2, 1, new Scope { B = 50 });
+            using (var f = Open())
+            {
+                Field<RadioButton>(f, "radioFollowSourceFileName").Checked = true;
+                Field<TextBox>(f, "textBoxHeadScard").Text = "0";
+                Browse(f, one);
+                Call(f, "GetMultiNode", Path.Combine(dir, "batch"), "batch");
+                RunWriter(f, "buttonBatchTransform_Click");
+                RunWriter(f, "butOutput_Click");
+            }
+            Assert.Equal(V(128, 128, 10, 1) + "," + V(200, 128, 10, 1), File.ReadAllLines(Path.Combine(outDir, "one_csv", "one_1.csv"))[2]);
+            Assert.Equal(V(128, 128, 10, 1) + "," + V(50, 128, 10, 1), File.ReadAllLines(Path.Combine(outDir, "b_csv", "b_1.csv"))[2]);
+        }
+
+        [Fact]
+        public void AFailedWriteInFileOnlyModeRemovesItsOwnFileAndLeavesTheFolder()
+        {
+            // the 2nd scope's frames are shorter than the 1st's: the write stops with "Index was out of range"
+            string src = Scope.Write(Path.Combine(dir, "s.OSCH02_PCCache"), 2, 1, new Scope(), new Scope { Shot = 20 });
+            File.WriteAllText(Path.Combine(outDir, "other.txt"), "x");
+            using (var f = Open())
+            {
+                Field<RadioButton>(f, "radioOnlyFile").Checked = true;
+                Field<RadioButton>(f, "radioFollowSourceFileName").Checked = true;
+                Field<TextBox>(f, "textBoxHeadScard").Text = "0";
+                Browse(f, src);
+                RunWriter(f, "butOutput_Click");
+            }
+            Assert.Equal(new[] { "other.txt" }, Directory.GetFileSystemEntries(outDir).Select(Path.GetFileName));
         }
 
         [Fact]
