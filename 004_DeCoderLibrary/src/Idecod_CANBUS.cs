@@ -556,7 +556,7 @@ namespace DeCoderLibrary
         }
 
         /// <summary>
-        /// データフレームの解析
+        /// データフレームとリモートフレームの解析 (SOF 候補ごとに両方を試す)
         /// </summary>
         private bool Idecod_CANBUS_Solve_1(
             CANParam _CANParam, 
@@ -580,10 +580,14 @@ namespace DeCoderLibrary
                 if (comprs[i + 1].IsOwner || comprs[i + 1].data == 0)
                     continue;
 
-                // 標準フォーマット → 拡張フォーマットの順に試す
-                bool bSuccess = Idecod_CANBUS_Solve_1_Standard(comprs, i, nBitWidth, _canResult);
+                // データフレーム → リモートフレーム、それぞれ標準フォーマット → 拡張フォーマットの順に試す
+                bool bSuccess = (_CANParam.DataType & 1) == 1 && Idecod_CANBUS_Solve_1_Standard(comprs, i, nBitWidth, _canResult);
                 if (!bSuccess)
-                    bSuccess = Idecod_CANBUS_Solve_1_Extended(comprs, i, nBitWidth, _canResult);
+                    bSuccess = (_CANParam.DataType & 1) == 1 && Idecod_CANBUS_Solve_1_Extended(comprs, i, nBitWidth, _canResult);
+                if (!bSuccess)
+                    bSuccess = (_CANParam.DataType & 2) == 2 && Idecod_CANBUS_Solve_2_Standard(comprs, i, nBitWidth, _canResult);
+                if (!bSuccess)
+                    bSuccess = (_CANParam.DataType & 2) == 2 && Idecod_CANBUS_Solve_2_Extended(comprs, i, nBitWidth, _canResult);
 
                 if (bSuccess && !bFound)
                     bFound = true;
@@ -1049,43 +1053,6 @@ namespace DeCoderLibrary
         }
 
         /// <summary>
-        /// リモートフレームの解析
-        /// </summary>
-        private bool Idecod_CANBUS_Solve_2(
-            CANParam _CANParam, 
-            IdecodChannelsSubsectionPart _channelsSubsectionPart, 
-            CAN_RESULT _canResult)
-        {
-            bool bFound = false;
-            int nBitWidth = (int)Idecod_CANBUSBaskets.nBasenumber;
-            List<IdecodChannelsSubsectionCompr> comprs = _channelsSubsectionPart.IdecodChannelsSubsectionPart_Comprs;
-            int nCount = comprs.Count;
-
-            for (int i = 0; i < nCount; i++)
-            {
-                // SOF 候補: 未使用の '0' 区間
-                if (comprs[i].IsOwner || comprs[i].data != 0)
-                    continue;
-                if (_CANParam.IdPenaltyZone == 1 && comprs[i].BitWidth != 5)
-                    continue;
-                if (i + 1 >= nCount)
-                    break;
-                if (comprs[i + 1].IsOwner || comprs[i + 1].data == 0)
-                    continue;
-
-                // 標準フォーマット → 拡張フォーマットの順に試す
-                bool bSuccess = Idecod_CANBUS_Solve_2_Standard(comprs, i, nBitWidth, _canResult);
-                if (!bSuccess)
-                    bSuccess = Idecod_CANBUS_Solve_2_Extended(comprs, i, nBitWidth, _canResult);
-
-                if (bSuccess && !bFound)
-                    bFound = true;
-            }
-
-            return bFound;
-        }
-
-        /// <summary>
         /// 標準フォーマットのリモートフレーム解析
         /// </summary>
         private bool Idecod_CANBUS_Solve_2_Standard(
@@ -1518,18 +1485,8 @@ namespace DeCoderLibrary
                     // 2 => ビット反転してから解析
                     if (_CANParam.LinkMode_s == 2)
                     {
-                        // DataType の 2 ビット目: リモートフレーム
-                        if ((_CANParam.DataType & 2) == 2)
-                        {
-                            if (!bOverturn)
-                            {
-                                Idecod_CANBUS_Overturn(_channelsSubsectionPart);
-                                bOverturn = true;
-                            }
-                            Idecod_CANBUS_Solve_2(_CANParam, _channelsSubsectionPart, canResult);
-                        }
-                        // DataType の 1 ビット目: データフレーム
-                        if ((_CANParam.DataType & 1) == 1)
+                        // DataType の 1 ビット目: データフレーム、2 ビット目: リモートフレーム
+                        if ((_CANParam.DataType & 3) != 0)
                         {
                             if (!bOverturn)
                             {
@@ -1542,11 +1499,7 @@ namespace DeCoderLibrary
                     // 3 => そのまま解析
                     else if (_CANParam.LinkMode_s == 3)
                     {
-                        if ((_CANParam.DataType & 2) == 2)
-                        {
-                            Idecod_CANBUS_Solve_2(_CANParam, _channelsSubsectionPart, canResult);
-                        }
-                        if ((_CANParam.DataType & 1) == 1)
+                        if ((_CANParam.DataType & 3) != 0)
                         {
                             Idecod_CANBUS_Solve_1(_CANParam, _channelsSubsectionPart, canResult);
                         }
@@ -1562,16 +1515,7 @@ namespace DeCoderLibrary
                     // 2 => ビット反転してから解析
                     if (_CANParam.LinkMode_d == 2)
                     {
-                        if ((_CANParam.DataType & 2) == 2)
-                        {
-                            if (!bOverturn)
-                            {
-                                Idecod_CANBUS_Overturn(_channelsSubsectionPart);
-                                bOverturn = true;
-                            }
-                            Idecod_CANBUS_Solve_2(_CANParam, _channelsSubsectionPart, canResult);
-                        }
-                        if ((_CANParam.DataType & 1) == 1)
+                        if ((_CANParam.DataType & 3) != 0)
                         {
                             if (!bOverturn)
                             {
@@ -1584,11 +1528,7 @@ namespace DeCoderLibrary
                     // 3 => そのまま解析
                     else if (_CANParam.LinkMode_d == 3)
                     {
-                        if ((_CANParam.DataType & 2) == 2)
-                        {
-                            Idecod_CANBUS_Solve_2(_CANParam, _channelsSubsectionPart, canResult);
-                        }
-                        if ((_CANParam.DataType & 1) == 1)
+                        if ((_CANParam.DataType & 3) != 0)
                         {
                             Idecod_CANBUS_Solve_1(_CANParam, _channelsSubsectionPart, canResult);
                         }

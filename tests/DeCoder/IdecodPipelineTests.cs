@@ -261,6 +261,18 @@ namespace Tests.DeCoder
         }
 
         [Fact]
+        public void Can_DataAndRemoteBothEnabled_DataFramesAsDataRemoteAsRemote()
+        {
+            BusSamples s = new BusSamples().Can(0x23F, false, false, 0, new int[0]).Can(0x70A, false, false, 3, new[] { 0x4F, 0x62, 0x31 })
+                                           .Can(0x321, false, true, 4, new int[0]);
+            CAN_RESULT r = Can(s, CanParams(1, data: true, remote: true));
+
+            Assert.Equal(new[] { 0x23F, 0x70A }, r.CAN_Result_1.Select(f => f.identify_val));
+            Assert.Equal(new[] { 0x4F, 0x62, 0x31 }, r.CAN_Result_1[1].data_val);
+            Assert.Equal(0x321, r.CAN_Result_2.Single().identify_val);
+        }
+
+        [Fact]
         public void Can_SingleStuffBit_CountedInFieldEnds()
         {
             // id 0x002 and data 0x01: single stuff bits in the id and in the data field
