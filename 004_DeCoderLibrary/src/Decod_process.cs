@@ -708,7 +708,6 @@ namespace DeCoderLibrary
         private void PretreatmentDecodingCAN()
         {
             //数据预处理：将信号提取为0x格式
-            m_decoding.m_CANParam.SdLine = 2;//单线双线的判断 先用此相当于控件已经选择，选择时给出选择数字
             if (1 == m_decoding.m_CANParam.SdLine)
             {
                 int cnt = 0;

@@ -46,10 +46,14 @@ namespace Tests.DeCoderOld
             Assert.All(r, x => Assert.Equal(0, x.ack_val));
         }
 
-        [Fact]
-        public void Can_two_wire_decodes_data_frame()
+        [Theory]
+        [InlineData(1, 1)]                                 // one wire on chA
+        [InlineData(2, 0x11)]                              // two wires: CANH on chA, CANL on chB
+        public void Can_one_and_two_wire_decode_data_frame(int sdLine, int mask)
         {
-            Decodrsd d = OldBusSignal.Feed(new BusSamples().Can(0x123, false, false, 2, new[] { 0xAB, 0xCD }, true), Analog(), 0x11);
+            Decodrsd d = OldBusSignal.Feed(new BusSamples().Can(0x123, false, false, 2, new[] { 0xAB, 0xCD }, sdLine == 2), Analog(), (byte)mask);
+            d._setParams(Mode.CAN, 0, sdLine);
+            d._setParams(Mode.CAN, 6, 3);                  // LinkMode_s: one wire as sampled
             d._setParams(Mode.CAN, 7, 2);                  // LinkMode_d: CANH/CANL merged
             d._ExecuteDecoding(Mode.CAN);
             CAN_RESULT_1 f = d.result.can_result_1.Single();
