@@ -53,7 +53,7 @@ namespace DeCoderLibrary
                     dpres[i].nXpx_e = (float)nXpx_sa * (float)(m_decod.m_Param.nXpx_screen_1Px);
                     dpres[i].IsScreenPx = true;
                 }
-                else if (dpres[i].dis_s < m_decod.m_Param.nXpx_bufferStart && dpres[i].dis_e <= m_decod.m_Param.nXpx_bufferEnd)
+                else if (dpres[i].dis_s < m_decod.m_Param.nXpx_bufferStart && dpres[i].dis_e >= m_decod.m_Param.nXpx_bufferStart && dpres[i].dis_e <= m_decod.m_Param.nXpx_bufferEnd)
                 {
                     bcnts = dpres[i].dis_e;
                     dpres[i].nXpx_s = 0;
@@ -61,15 +61,21 @@ namespace DeCoderLibrary
                     dpres[i].nXpx_e = (float)nXpx_sa * (float)(m_decod.m_Param.nXpx_screen_1Px);
                     dpres[i].IsScreenPx = true;
                 }
-                else if (dpres[i].dis_s >= m_decod.m_Param.nXpx_bufferStart && dpres[i].dis_e > m_decod.m_Param.nXpx_bufferEnd)
+                else if (dpres[i].dis_s <= m_decod.m_Param.nXpx_bufferEnd && dpres[i].dis_e > m_decod.m_Param.nXpx_bufferEnd)
                 {
-                    bind = dpres[i].dis_s;
+                    bind = Math.Max(dpres[i].dis_s, m_decod.m_Param.nXpx_bufferStart);
                     bcnts = (int)m_decod.m_Param.nXpx_bufferEnd;
                     nXpx_sa = bind - (int)m_decod.m_Param.nXpx_bufferStart;
                     dpres[i].nXpx_s = (float)nXpx_sa * (float)(m_decod.m_Param.nXpx_screen_1Px);
                     nXpx_sa = bcnts - (int)m_decod.m_Param.nXpx_bufferStart;
                     dpres[i].nXpx_e = (float)nXpx_sa * (float)(m_decod.m_Param.nXpx_screen_1Px);
                     dpres[i].IsScreenPx = true;
+                }
+                else//不在显示范围内
+                {
+                    dpres[i].IsScreenPx = false;
+                    dpres[i].nXpx_s = 0;
+                    dpres[i].nXpx_e = 0;
                 }
             }
         }

@@ -104,5 +104,17 @@ namespace Tests.DeCoderOld
             Assert.True(run.IsScreenPx);
             Assert.Equal(new float[] { 4 * 25, 15 * 25 }, new[] { run.nXpx_s, run.nXpx_e });
         }
+
+        [Fact]
+        public void Pixels_run_spanning_the_window_clamped_runs_outside_it_off_screen()
+        {
+            Decodrsd d = OldBusSignal.Feed(new OldBusSignal().L(200, 0, 200).L(50, 0, 300).L(200, 0, 300), Analog(), 1);
+            d._BufferToScreenRect(0, 100);
+            d._ExecuteDecoding(Mode.LIN);
+            d._BufferToScreenRect(250, 100);               // inside the run 200-499; runs 0-199 and 500-800 outside
+            d._ExecuteDecoding(Mode.LIN);
+            Assert.Equal(new[] { false, true, false }, d.pDcompress01.Dcompress.Select(r => r.IsScreenPx));
+            Assert.Equal(new float[] { 0, 500 }, new[] { d.pDcompress01.Dcompress[1].nXpx_s, d.pDcompress01.Dcompress[1].nXpx_e });
+        }
     }
 }
