@@ -159,7 +159,7 @@ namespace DeCoderLibrary
                     float fbitCount = 0f; fbitCount = min_BitWidth;
                     float fbitCnt = 0f;
                     float fbitLoop = 0f;
-                    int bitWidth = 0;
+                    float bitWidth = 0;
                     bool bTerminat = false;
                     int idx_end = 0;
                     fbitCnt = 0f;
@@ -173,7 +173,7 @@ namespace DeCoderLibrary
                             bTerminat = true; break;
                         }
                         fbitLoop = 0f; bTerminat = false;
-                        bitWidth = mIdecodChannelsSubsectionCompr.IsFix ? mIdecodChannelsSubsectionCompr.count / mIdecodChannelsSubsectionCompr.BitWidth : (int)(_UARTParam.CurrentFreq / _UARTParam.BaudRate);
+                        bitWidth = mIdecodChannelsSubsectionCompr.IsFix ? (float)mIdecodChannelsSubsectionCompr.AmendCnt / mIdecodChannelsSubsectionCompr.BitWidth : (float)(_UARTParam.CurrentFreq / _UARTParam.BaudRate);
                         do
                         {
                             switch (state)

@@ -223,6 +223,17 @@ namespace Tests.DeCoder
         }
 
         [Fact]
+        public void Uart_LastBitsMergedWithIdle_FieldPositionsFollowTheBits()
+        {
+            // 0xFF: data bits, parity, stop bit and idle are one high run of 22.5 bits
+            BusSamples s = new BusSamples().Put(true, true, 10 * Bit).Uart(0xFF, 1, 12.5);
+            UART_RESULT_DETAILED r = Uart(s, UartParams()).Single();
+
+            Assert.Equal(0xFF, r.d_data);
+            Assert.Equal(new[] { 19 * Bit - 1, 20 * Bit - 1, 21 * Bit - 1 }, new[] { r.d_end, r.parity_end, r.stop_end });
+        }
+
+        [Fact]
         public void Glitch_RemovedAndRunsAroundJoined_ByteDecodes()
         {
             BusSamples s = new BusSamples().Put(true, true, 10 * Bit).Uart(0x0F, 1, 10);
