@@ -152,13 +152,13 @@ namespace DeCoderLibrary
             if (IdecodChannelsToDigitalIsNull())
             {
                 IdecodChannelsUnion.UnionGlobleIdecodBusResult
-                    .Idecod_BUSRESULTSpecifyRESClear(IdecodingMode.CAN);
+                    ?.Idecod_BUSRESULTSpecifyRESClear(IdecodingMode.CAN);
                 return;
             }
             if (IdecodChannelsSubsection_PartsIsNull())
             {
                 IdecodChannelsUnion.UnionGlobleIdecodBusResult
-                    .Idecod_BUSRESULTSpecifyRESClear(IdecodingMode.CAN);
+                    ?.Idecod_BUSRESULTSpecifyRESClear(IdecodingMode.CAN);
                 return;
             }
             if (IdecodChannelsUnionGlobleIdecodBusResultIsNull())

@@ -164,11 +164,11 @@ namespace DeCoderLibrary {
 
         public void _ExecuteDecod(IdecodChannelName IdecodChannelNameSCL, IdecodChannelName IdecodChannelNameSDA) {
             if (IdecodChannelsToDigitalIsNull()) {
-                IdecodChannelsUnion.UnionGlobleIdecodBusResult.Idecod_BUSRESULTSpecifyRESClear(IdecodingMode.I2C);
+                IdecodChannelsUnion.UnionGlobleIdecodBusResult?.Idecod_BUSRESULTSpecifyRESClear(IdecodingMode.I2C);
                 return;
             }
             if (IdecodChannelsSubsection_PartsIsNull()) {
-                IdecodChannelsUnion.UnionGlobleIdecodBusResult.Idecod_BUSRESULTSpecifyRESClear(IdecodingMode.I2C);
+                IdecodChannelsUnion.UnionGlobleIdecodBusResult?.Idecod_BUSRESULTSpecifyRESClear(IdecodingMode.I2C);
                 return;
             }
             if (IdecodChannelsUnionGlobleIdecodBusResultIsNull()) {

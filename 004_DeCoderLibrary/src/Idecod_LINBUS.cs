@@ -35,14 +35,14 @@ namespace DeCoderLibrary
             //防御工事：通道总线起码要有一个 否则无意义
             if (IdecodChannelsToDigitalIsNull())
             {
-                IdecodChannelsUnion.UnionGlobleIdecodBusResult.Idecod_BUSRESULTSpecifyRESClear(IdecodingMode.LIN);
+                IdecodChannelsUnion.UnionGlobleIdecodBusResult?.Idecod_BUSRESULTSpecifyRESClear(IdecodingMode.LIN);
                 return;
             }
 
             //防御工事：通道子部分集合是必须的 否则无意义
             if (IdecodChannelsSubsection_PartsIsNull())
             {
-                IdecodChannelsUnion.UnionGlobleIdecodBusResult.Idecod_BUSRESULTSpecifyRESClear(IdecodingMode.LIN);
+                IdecodChannelsUnion.UnionGlobleIdecodBusResult?.Idecod_BUSRESULTSpecifyRESClear(IdecodingMode.LIN);
                 return;
             }
 

@@ -16,12 +16,12 @@ namespace DeCoderLibrary
         {
             if (IdecodChannelsToDigitalIsNull())
             {
-                IdecodChannelsUnion.UnionGlobleIdecodBusResult.Idecod_BUSRESULTSpecifyRESClear(IdecodingMode.UART);
+                IdecodChannelsUnion.UnionGlobleIdecodBusResult?.Idecod_BUSRESULTSpecifyRESClear(IdecodingMode.UART);
                 return;
             }
             if (IdecodChannelsSubsection_PartsIsNull())
             {
-                IdecodChannelsUnion.UnionGlobleIdecodBusResult.Idecod_BUSRESULTSpecifyRESClear(IdecodingMode.UART);
+                IdecodChannelsUnion.UnionGlobleIdecodBusResult?.Idecod_BUSRESULTSpecifyRESClear(IdecodingMode.UART);
                 return;
             }
             if (IdecodChannelsUnionGlobleIdecodBusResultIsNull())
