@@ -340,7 +340,8 @@ namespace Tests.LANLAFEN
             timer.Start();
             Call(form, "butt_SaveFiles_Click", null, EventArgs.Empty);
             timer.Dispose();
-            return File.Exists(path + (csv ? ".csv" : ".txt")) ? File.ReadAllLines(path + (csv ? ".csv" : ".txt")) : null;
+            string file = path + (csv ? ".csv" : ".txt");
+            return File.Exists(file) ? File.ReadAllLines(file) : null;
         }
 
         static System.Collections.Generic.IEnumerable<Control> Descendants(Control c)
