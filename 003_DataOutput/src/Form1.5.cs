@@ -880,8 +880,10 @@ namespace DataOutput
                 Mbox(ex.Message, "");
                 try
                 {
+                    if (aFile == null || !aFile.Name.EndsWith(string.Format("_{0}.{1}", nDataNum - 1, sType)))
+                        nDataNum--;     //最后一个文件没能打开，不是本次写出的，不删除
                     if (aFile != null)
-                        aFile.Close();
+                        try { aFile.Close(); } catch (IOException) { }     //磁盘已满时关闭也会失败，照样删除文件
                     for (int k = 1; k < nDataNum; k++)     //只删除本次转换写出的文件
                         File.Delete(string.Format("{0}\\{1}_{2}.{3}", _strFilePCCache, _strUserFileNae, k, sType));
                     if (m_FolderFileType == 0)

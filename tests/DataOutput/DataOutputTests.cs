@@ -252,6 +252,27 @@ namespace Tests.DataOutput
         }
 
         [Fact]
+        public void AFailedWriteRemovesAFileThatStaysFullOnCloseAndKeepsOneItCouldNotOpen()
+        {
+            // full_1.csv leads to /dev/full: "Disk full" while writing and again on closing; none_1.csv leads into no folder: it can't be opened
+            string full = Scope.Write(Path.Combine(dir, "full.OSCH02_PCCache"), 2, 40, new Scope());
+            string none = Scope.Write(Path.Combine(dir, "none.OSCH02_PCCache"), 2, 1, new Scope());
+            Process.Start("ln", string.Format("-s /dev/full \"{0}\"", Path.Combine(outDir, "full_1.csv"))).WaitForExit();
+            Process.Start("ln", string.Format("-s \"{0}\" \"{1}\"", Path.Combine(dir, "no", "x"), Path.Combine(outDir, "none_1.csv"))).WaitForExit();
+            using (var f = Open())
+            {
+                Field<RadioButton>(f, "radioOnlyFile").Checked = true;
+                Field<RadioButton>(f, "radioFollowSourceFileName").Checked = true;
+                foreach (string src in new[] { full, none })
+                {
+                    Browse(f, src);
+                    RunWriter(f, "butOutput_Click");
+                }
+            }
+            Assert.Equal(new[] { "none_1.csv" }, Directory.GetFileSystemEntries(outDir).Select(Path.GetFileName));
+        }
+
+        [Fact]
         public void LoaderReturnCodesAndClearingBetweenFiles()
         {
             using (var f = Open())
