@@ -110,7 +110,7 @@ namespace Tests.LANLAFEN
                 Assert.Equal(73u, F<uint>(form, "iCnt"));
                 Assert.Equal(5.1, form.g_chADataArray[5], 9);
                 Assert.Equal(3.0 - 25 * 0.007, form.g_chBDataArray[5], 9);
-                Assert.Equal(30.0 + 18 - 0.04 * 36, form.g_PhaseDataArray[5], 9);
+                Assert.Equal(30.0 + 15 - 0.04 * 25, form.g_PhaseDataArray[5], 9);
                 var set = form.m_structFiltDataSet[0];
                 Assert.Equal(72, set.CurrentIdx);
                 Assert.Equal(72.1, set.XdataFilt[72], 9);

@@ -140,7 +140,7 @@ namespace Tests.LANLAFEN_Handlers
                 Click(form, "but_P_compens_Set");
                 Tick(form, 2);
                 Assert.Equal(30.0, form.m_phaseCompensa_para);
-                Assert.Equal(30 + 6 - 0.16 - 30, form.g_PhaseDataArray[1], 9);   // demo phase 30 + 3i - 0.04i², i = 2
+                Assert.Equal(30 + 3 - 0.04 - 30, form.g_PhaseDataArray[1], 9);   // demo phase 30 + 3i - 0.04i², i = 1
 
                 F<TextBox>(form, "text_P_Compens_Set").Text = "abc";
                 Click(form, "but_P_compens_Set");
@@ -162,6 +162,21 @@ namespace Tests.LANLAFEN_Handlers
                 Tick(form, 1);
                 Assert.Equal(LanForm.GetData(3), form.g_chBDataArray[1], 6);
                 Assert.NotEqual(form.g_chBDataArray[0], form.g_chBDataArray[1], 3);
+
+                F<RadioButton>(form, "radioButton_BA").Checked = true;   // chB/chA with chA off: no point, not chB's own rms
+                F<RadioButton>(form, "radioButton_RMS").Checked = true;
+                F<RadioButton>(form, "radioXfre_CHB").Checked = true;
+                LanForm.OSCommand(5);                                    // chA off
+                try
+                {
+                    uint n = F<uint>(form, "iCnt");
+                    Tick(form, 1);
+                    Assert.Equal(n, F<uint>(form, "iCnt"));
+                }
+                finally
+                {
+                    LanForm.OSCommand(6);                                // chA on
+                }
             }
         }
 

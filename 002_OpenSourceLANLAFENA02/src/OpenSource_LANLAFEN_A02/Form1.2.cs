@@ -312,7 +312,7 @@ namespace OpenSource_LANLAFEN_A02
                     {
                         Data_Y = GetData(16);
                     }
-                    else                                     //chB
+                    else if (y_Axis_Index != 100 && y_Axis_Index != 101)                                     //chB
                     {
                         Data_Y = GetData(24);
                     }
@@ -355,7 +355,7 @@ namespace OpenSource_LANLAFEN_A02
                 }
                 if (m_bPhase == true)
                 {
-                    g_PhaseDataArray[iCnt] = Demo_PhaseArray[DemoCnt] + m_RandomP-m_phaseCompensa_para;
+                    g_PhaseDataArray[iCnt] = Demo_PhaseArray[DemoCnt - 1] + m_RandomP-m_phaseCompensa_para;
                 }
             }
 
@@ -621,6 +621,7 @@ namespace OpenSource_LANLAFEN_A02
                     g.DrawLine(pan, x, Y1, x + Interval, Y2);
                 }
             }
+            pan.Dispose();
         }
 
         private void pictureBox1_chB_Paint(object sender, PaintEventArgs e)
@@ -656,6 +657,7 @@ namespace OpenSource_LANLAFEN_A02
                     g.DrawLine(pan, x, Y1, x + Interval, Y2);
                 }
             }
+            pan.Dispose();
         }
 
 
