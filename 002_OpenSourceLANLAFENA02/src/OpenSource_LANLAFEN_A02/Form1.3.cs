@@ -197,7 +197,7 @@ namespace OpenSource_LANLAFEN_A02
                     g.DrawLine(linepen, new PointF(X_offset + (float)xNumberLog, Y_offset),
                                         new PointF(X_offset + (float)xNumberLog, Y_offset + X_Axis_Height));
                     if (bViewNumberLabel == true)
-                        g.DrawString(string.Format("{0:0.0}", xTimeValLog), m_AxisFont, m_AxisBrush,
+                        g.DrawString(string.Format("{0:0.00}", xTimeValLog), m_AxisFont, m_AxisBrush,
                             new PointF(X_offset + (float)xNumberLog - ((int)(m_Axis_Margin_Small / 3)), X_Axis_Height + (m_Axis_Margin_Small)));
 
                     //九倍
@@ -213,7 +213,7 @@ namespace OpenSource_LANLAFEN_A02
                     g.DrawLine(linepen, new PointF(X_offset + (float)xNumberLog, Y_offset),
                                         new PointF(X_offset + (float)xNumberLog, Y_offset + X_Axis_Height));
                     if (bViewNumberLabel == true)
-                        g.DrawString(string.Format("{0:0.0}", xTimeValLog), m_AxisFont, m_AxisBrush,
+                        g.DrawString(string.Format("{0:0.00}", xTimeValLog), m_AxisFont, m_AxisBrush,
                             new PointF(X_offset + (float)xNumberLog - ((int)(m_Axis_Margin_Small / 3)), X_Axis_Height + (m_Axis_Margin_Small)));
                 }
             }
@@ -235,6 +235,7 @@ namespace OpenSource_LANLAFEN_A02
 
             g.DrawString(m_StrXAxis, m_AxisFont, m_AxisBrush, new PointF(X_offset - (m_Axis_Margin_Small / 3), X_Axis_Height + m_Axis_Margin_Small + 25));
             g.DrawString(m_StrYAxis + " " + str_Yshow_type, m_AxisFont, m_AxisBrush, new PointF(5, 5));
+            linepen.Dispose();
 
             if (m_bPhase == true)
             {
@@ -293,6 +294,7 @@ namespace OpenSource_LANLAFEN_A02
                         }
                     }
                 }
+                pen.Dispose();
 
 
             }
