@@ -203,6 +203,8 @@ namespace OpenSource_LANLAFEN_A02
             if (iCnt < 2)//draw last eye
             {
                 DrawLastPointEye(g, this_iCnt, step_x, step_y, width, height);
+                curBrush_wave.Dispose();
+                Dashpen_wave.Dispose();
                 return;
             }
 
@@ -554,6 +556,8 @@ namespace OpenSource_LANLAFEN_A02
                 Drawphase(g, step_x, step_y, width, height);
             }
             DrawLastPointEye(g, this_iCnt, step_x, step_y, width, height);
+            curBrush_wave.Dispose();
+            Dashpen_wave.Dispose();
             //=============================================================================================================
             if (iCnt > 0)
             {
@@ -573,19 +577,20 @@ namespace OpenSource_LANLAFEN_A02
                 {
                     x = (float)(margin_left + (g_chADataArrayLog[iiCnt] - Min_Xlog) * step_x);
                     y = (float)(margin_top + yLength - (g_chBDataArrayLog[iiCnt] - Min_Ylog) * step_y);
-                    g.FillEllipse(new SolidBrush(Color.FromArgb(125, 0, 255, 255)), x - 12, y - 12, 24, 24);
-                    g.FillEllipse(new SolidBrush(Color.FromArgb(255, 255, 255, 0)), x - 8, y - 8, 16, 16);
+                    using (SolidBrush outerBrush = new SolidBrush(Color.FromArgb(125, 0, 255, 255))) g.FillEllipse(outerBrush, x - 12, y - 12, 24, 24);
+                    using (SolidBrush innerBrush = new SolidBrush(Color.FromArgb(255, 255, 255, 0))) g.FillEllipse(innerBrush, x - 8, y - 8, 16, 16);
                     g.DrawEllipse(curBrush, x - 2, y - 2, 4, 4);
                 }
                 else
                 {
                     x = (float)(margin_left + (g_chADataArray[iiCnt] - Min_X) * step_x);
                     y = (float)(margin_top + yLength - (g_chBDataArray[iiCnt] - Min_Y) * step_y);
-                    g.FillEllipse(new SolidBrush(Color.FromArgb(125, 0, 255, 255)), x - 12, y - 12, 24, 24);
-                    g.FillEllipse(new SolidBrush(Color.FromArgb(255, 255, 255, 0)), x - 8, y - 8, 16, 16);
+                    using (SolidBrush outerBrush = new SolidBrush(Color.FromArgb(125, 0, 255, 255))) g.FillEllipse(outerBrush, x - 12, y - 12, 24, 24);
+                    using (SolidBrush innerBrush = new SolidBrush(Color.FromArgb(255, 255, 255, 0))) g.FillEllipse(innerBrush, x - 8, y - 8, 16, 16);
                     g.DrawEllipse(curBrush, x - 2, y - 2, 4, 4);
                 }
             }
+            curBrush.Dispose();
         }
         public void button_Clr_Click(object sender, EventArgs e)
         {
