@@ -207,9 +207,10 @@ namespace DataOutput
             double.TryParse(this.txtBoxCurrentProbesMaxVchB.Text, out num4);
             this.g_CurrentRatiochB = (num3 - num) / (num4 - num2);
             this.g_CurrentConstchB = num - (this.g_CurrentRatiochB * num2);
-            if (double.IsNaN(this.g_CurrentRatiochB))
+            if (double.IsNaN(this.g_CurrentRatiochB) || double.IsInfinity(this.g_CurrentRatiochB))
             {
                 this.g_CurrentRatiochB = 1.0;
+                this.g_CurrentConstchB = 0.0;
             }
         }
 
@@ -225,9 +226,10 @@ namespace DataOutput
             double.TryParse(this.txtBoxCurrentProbesMaxVchB.Text, out num4);
             this.g_CurrentRatiochB = (num3 - num) / (num4 - num2);
             this.g_CurrentConstchB = num - (this.g_CurrentRatiochB * num2);
-            if (double.IsNaN(this.g_CurrentRatiochB))
+            if (double.IsNaN(this.g_CurrentRatiochB) || double.IsInfinity(this.g_CurrentRatiochB))
             {
                 this.g_CurrentRatiochB = 1.0;
+                this.g_CurrentConstchB = 0.0;
             }
         }
 
@@ -405,9 +407,10 @@ namespace DataOutput
             double.TryParse(this.txtBoxCurrentProbesMaxVchC.Text, out num4);
             this.g_CurrentRatiochC = (num3 - num) / (num4 - num2);
             this.g_CurrentConstchC = num - (this.g_CurrentRatiochC * num2);
-            if (double.IsNaN(this.g_CurrentRatiochC))
+            if (double.IsNaN(this.g_CurrentRatiochC) || double.IsInfinity(this.g_CurrentRatiochC))
             {
                 this.g_CurrentRatiochC = 1.0;
+                this.g_CurrentConstchC = 0.0;
             }
         }
 
@@ -423,9 +426,10 @@ namespace DataOutput
             double.TryParse(this.txtBoxCurrentProbesMaxVchC.Text, out num4);
             this.g_CurrentRatiochC = (num3 - num) / (num4 - num2);
             this.g_CurrentConstchC = num - (this.g_CurrentRatiochC * num2);
-            if (double.IsNaN(this.g_CurrentRatiochC))
+            if (double.IsNaN(this.g_CurrentRatiochC) || double.IsInfinity(this.g_CurrentRatiochC))
             {
                 this.g_CurrentRatiochC = 1.0;
+                this.g_CurrentConstchC = 0.0;
             }
         }
 
@@ -639,9 +643,10 @@ namespace DataOutput
             double.TryParse(this.txtBoxCurrentProbesMaxVchD.Text, out num4);
             this.g_CurrentRatiochD = (num3 - num) / (num4 - num2);
             this.g_CurrentConstchD = num - (this.g_CurrentRatiochD * num2);
-            if (double.IsNaN(this.g_CurrentRatiochD))
+            if (double.IsNaN(this.g_CurrentRatiochD) || double.IsInfinity(this.g_CurrentRatiochD))
             {
                 this.g_CurrentRatiochD = 1.0;
+                this.g_CurrentConstchD = 0.0;
             }
         }
 
@@ -657,9 +662,10 @@ namespace DataOutput
             double.TryParse(this.txtBoxCurrentProbesMaxVchD.Text, out num4);
             this.g_CurrentRatiochD = (num3 - num) / (num4 - num2);
             this.g_CurrentConstchD = num - (this.g_CurrentRatiochD * num2);
-            if (double.IsNaN(this.g_CurrentRatiochD))
+            if (double.IsNaN(this.g_CurrentRatiochD) || double.IsInfinity(this.g_CurrentRatiochD))
             {
                 this.g_CurrentRatiochD = 1.0;
+                this.g_CurrentConstchD = 0.0;
             }
         }
 

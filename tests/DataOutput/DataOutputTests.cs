@@ -165,9 +165,20 @@ namespace Tests.DataOutput
                 Field<TextBox>(f, "textBoxHeadScard").Text = "0";
                 Browse(f, src);
                 RunWriter(f, "butOutput_Click");
+                Assert.Equal(string.Format("{0:0.000},{1:0.000}", 5 * 2.0, 2 * ((77 - 128) * 10 / 255.0) + 1), TakeRow(2));
+
+                Field<TextBox>(f, "txtBoxCurrentProbesMaxVchB").Text = "0";         // min and max volts equal: volts as they are
+                Field<Button>(f, "butCurrentProbeschBOK").PerformClick();
+                RunWriter(f, "butOutput_Click");
+                Assert.Equal(string.Format("{0:0.000},{1:0.000}", 5 * 2.0, (77 - 128) * 10 / 255.0), TakeRow(2));
             }
-            string[] lines = File.ReadAllLines(Directory.GetFiles(outDir, "*_1.csv", SearchOption.AllDirectories).Single());
-            Assert.Equal(string.Format("{0:0.000},{1:0.000}", 5 * 2.0, 2 * ((77 - 128) * 10 / 255.0) + 1), lines[2]);
+            string TakeRow(int i)
+            {
+                string file = Directory.GetFiles(outDir, "*_1.csv", SearchOption.AllDirectories).Single();
+                string row = File.ReadAllLines(file)[i];
+                File.Delete(file);
+                return row;
+            }
         }
 
         [Fact]
