@@ -375,6 +375,7 @@ namespace DataOutput
             int num = m_BatchBrowseDir.Length;
             if (num == 0)
             {
+                treeViewBatchLoad.Nodes.Clear();
                 return false;
             }
             treeViewBatchLoad.Nodes.Clear();
@@ -593,7 +594,8 @@ namespace DataOutput
             m_FileExtension = textBoxExtension.Text;
             FolderBrowserDialog folderBrowserDialog = new FolderBrowserDialog();
             folderBrowserDialog.RootFolder = Environment.SpecialFolder.MyComputer;
-            if (folderBrowserDialog.ShowDialog() == DialogResult.OK)
+            DialogResult dialogResult = folderBrowserDialog.ShowDialog();
+            if (dialogResult == DialogResult.OK)
             {
                 string selectedPath = folderBrowserDialog.SelectedPath;
                 string name = new DirectoryInfo(selectedPath).Name;
@@ -612,7 +614,10 @@ namespace DataOutput
             else
             {
                 buttonBatchTransform.Enabled = false;
-                MessageBox.Show("该目录下没有合适的波形文件");
+                if (dialogResult == DialogResult.OK)
+                {
+                    MessageBox.Show("该目录下没有合适的波形文件");
+                }
             }
         }
 
