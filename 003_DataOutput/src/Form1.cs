@@ -385,7 +385,11 @@ namespace DataOutput
                 }
                 else
                 {
-                    string line = File.OpenText(sFInitSettingFullPath).ReadLine();
+                    string line;
+                    using (StreamReader sr = File.OpenText(sFInitSettingFullPath))
+                    {
+                        line = sr.ReadLine();
+                    }
 
                     // 读第1代码
                     string sCode0 = "";
