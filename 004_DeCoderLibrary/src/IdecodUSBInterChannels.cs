@@ -32,7 +32,7 @@ namespace DeCoderLibrary
             int nDataCnt = 0;
             if(_usbMemoryStruct == IdecodUSBMemoryStruct.Memory_SameSizeAnalogDigital)
             {   
-                nDataCnt = (ListUSBMemoryDatas.Count/2) - 1;
+                nDataCnt = ListUSBMemoryDatas.Count/2;
             }
             for (int a = 0; a < nNodleCount; a++)
             {   // 遍历输入参数中的所有IdecodChannelsNode。

@@ -103,8 +103,8 @@ namespace DecoderExample
                     return 2;
             }
 
-            // 采样块：A,B 交替；库丢弃最后一对，所以多放一对
-            byte[] mem = new byte[2 * chA.Count + 2];
+            // 采样块：A,B 交替
+            byte[] mem = new byte[2 * chA.Count];
             for (int i = 0; i < chA.Count; i++)
             {
                 mem[2 * i] = chA[i];

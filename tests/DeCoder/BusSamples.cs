@@ -148,10 +148,10 @@ namespace Tests.DeCoder
             for (int i = n - 1; i >= 0; i--) f.Add(((val >> i) & 1) == 1);
         }
 
-        /// <summary>The block in native memory, with one spare pair (the library drops the last pair).</summary>
+        /// <summary>The block in native memory.</summary>
         public IntPtr ToMemory(out uint size)
         {
-            byte[] mem = new byte[2 * Count + 2];
+            byte[] mem = new byte[2 * Count];
             for (int i = 0; i < Count; i++)
             {
                 mem[2 * i] = A[i];
