@@ -114,6 +114,10 @@ namespace OscControlCommands
                 {
                     flag = true;
                 }
+                else
+                {
+                    flag = false;
+                }
             }
             return flag;
         }
@@ -665,8 +669,12 @@ namespace OscControlCommands
 
         private void SET_FIR_FUL_Click(object sender, EventArgs e)
         {
-            double index = Convert.ToDouble(textFIR_FL.Text);
-            double value = Convert.ToDouble(textFIR_FU.Text);
+            double index;
+            double value;
+            if (!double.TryParse(textFIR_FL.Text, out index) || !double.TryParse(textFIR_FU.Text, out value))
+            {
+                return;
+            }
             Set_parameter(0, index);
             Set_parameter(1, value);
             bool flag = false;

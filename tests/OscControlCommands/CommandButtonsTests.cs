@@ -26,6 +26,8 @@ namespace Tests.OscControlCommands
                     Field<TextBox>(form, "textFIR_FL").Text = "100";
                     Field<TextBox>(form, "textFIR_FU").Text = "20000";
                     Field<Button>(form, "SET_FIR_FUL").PerformClick();
+                    Field<TextBox>(form, "textFIR_FU").Text = "";               // an empty box sends nothing
+                    Field<Button>(form, "SET_FIR_FUL").PerformClick();
                 }
                 Assert.Equal(new[]
                 {
