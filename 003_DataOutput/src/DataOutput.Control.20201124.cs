@@ -206,9 +206,10 @@ namespace DataOutput
             double.TryParse(txtBoxCurrentProbesMaxVch8.Text, out g2);
             g_CurrentRatioch8 = (g1 - f1) / (g2 - f2);
             g_CurrentConstch8 = f1 - g_CurrentRatioch8 * f2;
-            if (double.IsNaN(g_CurrentRatioch8))
+            if (double.IsNaN(g_CurrentRatioch8) || double.IsInfinity(g_CurrentRatioch8))
             {
                 g_CurrentRatioch8 = 1.0;
+                g_CurrentConstch8 = 0.0;
             }
         }
 
@@ -221,9 +222,10 @@ namespace DataOutput
             double.TryParse(txtBoxCurrentProbesMaxVch8.Text, out g2);
             g_CurrentRatioch8 = (g1 - f1) / (g2 - f2);
             g_CurrentConstch8 = f1 - g_CurrentRatioch8 * f2;
-            if (double.IsNaN(g_CurrentRatioch8))
+            if (double.IsNaN(g_CurrentRatioch8) || double.IsInfinity(g_CurrentRatioch8))
             {
                 g_CurrentRatioch8 = 1.0;
+                g_CurrentConstch8 = 0.0;
             }
         }
 

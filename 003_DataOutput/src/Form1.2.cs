@@ -599,9 +599,10 @@ namespace DataOutput
             double.TryParse(txtBoxCurrentProbesMaxVchA.Text, out y2);
             g_CurrentRatiochA = (x2 - x1) / (y2 - y1);
             g_CurrentConstchA = x1 - g_CurrentRatiochA * y1;
-            if (double.IsNaN(g_CurrentRatiochA))
+            if (double.IsNaN(g_CurrentRatiochA) || double.IsInfinity(g_CurrentRatiochA))
             {
                 g_CurrentRatiochA = 1;
+                g_CurrentConstchA = 0;
             }
         }
         private void CurrentProbeschARatio()
@@ -613,9 +614,10 @@ namespace DataOutput
             double.TryParse(txtBoxCurrentProbesMaxVchA.Text, out y2);
             g_CurrentRatiochA = (x2 - x1) / (y2 - y1);
             g_CurrentConstchA = x1 - g_CurrentRatiochA * y1;
-            if (double.IsNaN(g_CurrentRatiochA))
+            if (double.IsNaN(g_CurrentRatiochA) || double.IsInfinity(g_CurrentRatiochA))
             {
                 g_CurrentRatiochA = 1;
+                g_CurrentConstchA = 0;
             }
         }
 

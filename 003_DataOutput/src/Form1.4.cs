@@ -156,8 +156,11 @@ namespace DataOutput
             double.TryParse(txtBoxCurrentProbesMaxVch5.Text, out MaxY);
             g_CurrentRatioch5 = (MaxX - MinX) / (MaxY - MinY);
             g_CurrentConstch5 = MinX - g_CurrentRatioch5 * MinY;
-            if (double.IsNaN(g_CurrentRatioch5))
+            if (double.IsNaN(g_CurrentRatioch5) || double.IsInfinity(g_CurrentRatioch5))
+            {
                 g_CurrentRatioch5 = 1.0;
+                g_CurrentConstch5 = 0.0;
+            }
         }
 
         private void CurrentProbesch5Ratio()
@@ -172,8 +175,11 @@ namespace DataOutput
             double.TryParse(txtBoxCurrentProbesMaxVch5.Text, out MaxY);
             g_CurrentRatioch5 = (MaxX - MinX) / (MaxY - MinY);
             g_CurrentConstch5 = MinX - g_CurrentRatioch5 * MinY;
-            if (double.IsNaN(g_CurrentRatioch5))
+            if (double.IsNaN(g_CurrentRatioch5) || double.IsInfinity(g_CurrentRatioch5))
+            {
                 g_CurrentRatioch5 = 1.0;
+                g_CurrentConstch5 = 0.0;
+            }
         }
 
         //**********************    전류 프로브 ch6    ********************
@@ -365,8 +371,11 @@ namespace DataOutput
             double.TryParse(txtBoxCurrentProbesMaxVch6.Text, out MaxY);
             g_CurrentRatioch6 = (MaxX - MinX) / (MaxY - MinY);
             g_CurrentConstch6 = MinX - g_CurrentRatioch6 * MinY;
-            if (double.IsNaN(g_CurrentRatioch6))
+            if (double.IsNaN(g_CurrentRatioch6) || double.IsInfinity(g_CurrentRatioch6))
+            {
                 g_CurrentRatioch6 = 1.0;
+                g_CurrentConstch6 = 0.0;
+            }
         }
 
         private void CurrentProbesch6Ratio()
@@ -381,8 +390,11 @@ namespace DataOutput
             double.TryParse(txtBoxCurrentProbesMaxVch6.Text, out MaxY);
             g_CurrentRatioch6 = (MaxX - MinX) / (MaxY - MinY);
             g_CurrentConstch6 = MinX - g_CurrentRatioch6 * MinY;
-            if (double.IsNaN(g_CurrentRatioch6))
+            if (double.IsNaN(g_CurrentRatioch6) || double.IsInfinity(g_CurrentRatioch6))
+            {
                 g_CurrentRatioch6 = 1.0;
+                g_CurrentConstch6 = 0.0;
+            }
         }
 
         //**********************    전류 프로브 ch7    ********************
@@ -544,8 +556,11 @@ namespace DataOutput
             double.TryParse(txtBoxCurrentProbesMaxVch7.Text, out MaxY);
             g_CurrentRatioch7 = (MaxX - MinX) / (MaxY - MinY);
             g_CurrentConstch7 = MinX - g_CurrentRatioch7 * MinY;
-            if (double.IsNaN(g_CurrentRatioch7))
+            if (double.IsNaN(g_CurrentRatioch7) || double.IsInfinity(g_CurrentRatioch7))
+            {
                 g_CurrentRatioch7 = 1.0;
+                g_CurrentConstch7 = 0.0;
+            }
         }
 
         private void CurrentProbesch7Ratio()
@@ -560,8 +575,11 @@ namespace DataOutput
             double.TryParse(txtBoxCurrentProbesMaxVch7.Text, out MaxY);
             g_CurrentRatioch7 = (MaxX - MinX) / (MaxY - MinY);
             g_CurrentConstch7 = MinX - g_CurrentRatioch7 * MinY;
-            if (double.IsNaN(g_CurrentRatioch7))
+            if (double.IsNaN(g_CurrentRatioch7) || double.IsInfinity(g_CurrentRatioch7))
+            {
                 g_CurrentRatioch7 = 1.0;
+                g_CurrentConstch7 = 0.0;
+            }
         }
 
         //**********************    전류 프로브 ch8    ********************
