@@ -121,7 +121,7 @@ namespace DeCoderLibrary
             Marshal.Copy(_pMemory, bDatas, 0, bDatas.Length);
 
             int i = 0;
-            int nCnt = (int)nDataCount/2 -1;
+            int nCnt = (int)nDataCount/2;
             byte data = 0;
             if(128 != (channelMask & 0x80))
             {
