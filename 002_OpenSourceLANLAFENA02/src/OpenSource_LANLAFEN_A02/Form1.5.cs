@@ -137,6 +137,7 @@ namespace OpenSource_LANLAFEN_A02
                         g.DrawLine(pen, this.m_MousePt.X, (float) s_Axis_Margin_Small, this.m_MousePt.X, (float) (s_Axis_Margin_Small + num2));
                     }
                 }
+                pen.Dispose();
             }
         }
 
