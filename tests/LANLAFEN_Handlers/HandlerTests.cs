@@ -9,7 +9,7 @@ using Show = global::OpenSource_LANLAFEN_A02.Form1.NailedCurveShowInfo;
 
 namespace Tests.LANLAFEN_Handlers
 {
-    // Issue 6: the controls of 002 whose handlers were missing, driven as a user drives the window.
+    // the controls of 002 and their handlers, driven as a user drives the window.
     public class HandlerTests
     {
         const BindingFlags Any = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
