@@ -4,11 +4,11 @@
 set -u
 cd "$(dirname "$(readlink -f "$0")")"
 declare -A PROJECT=(
-  [Dataset]=001_Dataset/Dataset.csproj
-  [OpenSource_LANLAFEN_A02]=002_OpenSourceLANLAFENA02/OpenSource_LANLAFEN_A02.csproj
-  [DataOutput]=003_DataOutput/DataOutput.csproj
-  [OscControlCommands]=005_OscControlCommands/OscControlCommands.csproj
-  [DeCoderLibrary]=004_DeCoderLibrary/DeCoderLibrary.csproj
+  [Dataset]=Dataset/Dataset.csproj
+  [OpenSource_LANLAFEN_A02]=OpenSource_LANLAFEN_A02/OpenSource_LANLAFEN_A02.csproj
+  [DataOutput]=DataOutput/DataOutput.csproj
+  [OscControlCommands]=OscControlCommands/OscControlCommands.csproj
+  [DeCoderLibrary]=DeCoderLibrary/DeCoderLibrary.csproj
   [DecoderExample]=examples/DecoderExample/DecoderExample.csproj
 )
 TEST_LIST=(Dataset OpenSource_LANLAFEN_A02 DataOutput DeCoderLibrary OscControlCommands)
