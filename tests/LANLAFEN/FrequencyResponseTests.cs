@@ -218,8 +218,8 @@ namespace Tests.LANLAFEN
         [InlineData("check_curve_Fit_2order", "quad", 0.45, 0.5014, -0.007, 0)]
         [InlineData("check_curve_Fit_3order", "cubic", 1, 2, -1, 0.5)]
         [InlineData("check_curve_Fit_LINEAR", "line", 2, 0.5, 0, 0)]
-        [InlineData("check_curve_Fit_zhishu", "exp", 1 / 1.5, 1.5, 0, 0)]
-        [InlineData("check_curve_Fit_LOG", "log", 1, 3, 0, 0)]
+        [InlineData("check_curve_Fit_zhishu", "exp", 2 / 1.5, 1.5, 0, 0)]
+        [InlineData("check_curve_Fit_LOG", "log", 2, 3, 0, 0)]
         public void FitsShowTheirCoefficients(string box, string curve, double a, double b, double c, double d)
         {
             using (var form = curve == "quad" ? Demo() : Open())
@@ -231,7 +231,7 @@ namespace Tests.LANLAFEN
                         double x = curve == "cubic" ? 0.5 * (i + 1) : i + 1;
                         form.g_chADataArray[i] = x;
                         form.g_chBDataArray[i] = curve == "cubic" ? 1 + 2 * x - x * x + 0.5 * x * x * x
-                            : curve == "line" ? 2 + 0.5 * x : curve == "exp" ? Math.Pow(1.5, x - 1) : 1 + 3 * Math.Log(x);
+                            : curve == "line" ? 2 + 0.5 * x : curve == "exp" ? 2 * Math.Pow(1.5, x - 1) : 2 + 3 * Math.Log(x);
                     }
                     Set(form, "iCnt", 20u);
                 }

@@ -220,7 +220,7 @@ namespace OpenSource_LANLAFEN_A02
                     num += Math.Pow(arr1[i], n1) * Math.Pow(arr2[i], n2);
                     continue;
                 }
-                num += 1.0;
+                num += (n1 == 0) ? Math.Pow(arr2[i], n2) : Math.Pow(arr1[i], n1);
             }
             return num;
         }
@@ -350,7 +350,7 @@ namespace OpenSource_LANLAFEN_A02
         {
             if (iCnt > 1)
             {
-                for (int i = 1; i < iCnt; i++)
+                for (int i = 0; i < iCnt; i++)
                 {
                     if (this.g_chADataArray[i] != 0.0)
                     {
@@ -380,7 +380,7 @@ namespace OpenSource_LANLAFEN_A02
         {
             if (iCnt > 1)
             {
-                for (int i = 1; i < iCnt; i++)
+                for (int i = 0; i < iCnt; i++)
                 {
                     if (this.g_chBDataArray[i] == 0.0)
                     {
