@@ -349,14 +349,14 @@ namespace DeCoderLibrary
                     if (long_row <= m_decod.m_Param.nP_ThresholdNum)
                     {
                         long_row = 1;
-                        dpres[i].AmendCnt = long_row;
-                        dpres[i].BitWidth = brown;
+                        dpres[i].AmendCnt = brown;
+                        dpres[i].BitWidth = long_row;
                     }
                     else if (long_row <= (m_decod.m_Param.nP_ThresholdNum+m_decod.m_Param.nP_ThresholdNumplus))
                     {
                         long_row = 1;
-                        dpres[i].AmendCnt = long_row;
-                        dpres[i].BitWidth = brown;
+                        dpres[i].AmendCnt = brown;
+                        dpres[i].BitWidth = long_row;
                     }
                 }
                 else if (datcnt > brown)

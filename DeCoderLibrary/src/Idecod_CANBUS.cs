@@ -205,6 +205,7 @@ namespace DeCoderLibrary
                     return;
 
                 int n = IdecodChannelsSubsectionGetChannelsSubsectionPart(IdecodChannelName.chAchB_Analog_Union);
+                if (n == -1) return;
                 channelPart = IdecodChannelsSubsection.IdecodChannelsSubsection_Parts[n];
                 if (channelPart.IdecodChannelsSubsectionPart_Comprs.Count <= 0)
                     return;

@@ -198,16 +198,16 @@ namespace DeCoderLibrary
                                     }
                                     break;
                                 case 1:
-                                    if (bdataInvert)
+                                    if (bSor)
                                     {
-                                        if (bSor)
+                                        if (bdataInvert)
                                             mUART_RESULT_DETAILED.d_data = (mUART_RESULT_DETAILED.d_data <<= 1) | (mIdecodChannelsSubsectionCompr.data & 0x01);
                                         else
                                             mUART_RESULT_DETAILED.d_data = (mUART_RESULT_DETAILED.d_data <<= 1) | (mIdecodChannelsSubsectionCompr.data & 0x01 ^ 0x01);
                                     }
                                     else
                                     {
-                                        if (bSor)
+                                        if (bdataInvert)
                                             mUART_RESULT_DETAILED.d_data |= ((mIdecodChannelsSubsectionCompr.data & 0x01) << (int)fbitCnt);
                                         else
                                             mUART_RESULT_DETAILED.d_data |= ((mIdecodChannelsSubsectionCompr.data & 0x01 ^ 0x01) << (int)fbitCnt);
@@ -217,7 +217,7 @@ namespace DeCoderLibrary
                                     {
                                         if (!bPotentialEnergy)
                                         {
-                                            mUART_RESULT_DETAILED.d_data = mUART_RESULT_DETAILED.d_data ^ 0xff;
+                                            mUART_RESULT_DETAILED.d_data = mUART_RESULT_DETAILED.d_data ^ ((1 << n_dataBit) - 1);
                                         }
                                         if (1 == mIdecodChannelsSubsectionCompr.BitWidth)
                                             mUART_RESULT_DETAILED.d_end = mIdecodChannelsSubsectionCompr.dis_e;

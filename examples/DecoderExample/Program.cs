@@ -54,7 +54,7 @@ namespace DecoderExample
                     prm.setParams(IdecodingMode.UART, IdecodParamName.Uart_BaudRate, 9600);
                     prm.setParams(IdecodingMode.UART, IdecodParamName.Uart_CurrentFreq, 9600.0 * Bit);
                     prm.setParams(IdecodingMode.UART, IdecodParamName.Uart_PotentialEnergy, 2);   // 空闲高电平
-                    prm.setParams(IdecodingMode.UART, IdecodParamName.Uart_BitSor, 2);
+                    prm.setParams(IdecodingMode.UART, IdecodParamName.Uart_DatabitsInvert, 2);
                     Level(true, true, 10 * Bit);
                     foreach (int b in v)
                     {   // 起始位、8 位数据 (LSB 先)、奇校验、1 位停止位、2.5 位空闲

@@ -29,12 +29,12 @@ namespace Tests.DeCoder
             return this;
         }
 
-        /// <summary>UART on A, idle high: start, 8 data bits LSB first, odd parity, stop bits, then idle.</summary>
-        public BusSamples Uart(int value, double stopBits = 1, double idleBits = 1)
+        /// <summary>UART on A, idle high: start, 8 (or dataBits) data bits LSB first, odd parity, stop bits, then idle.</summary>
+        public BusSamples Uart(int value, double stopBits = 1, double idleBits = 1, int dataBits = 8)
         {
             Put(false, true, Bit);
             int ones = 0;
-            for (int i = 0; i < 8; i++)
+            for (int i = 0; i < dataBits; i++)
             {
                 bool bit = ((value >> i) & 1) == 1;
                 ones += bit ? 1 : 0;

@@ -63,7 +63,7 @@ namespace Tests.DeCoder
             prm.setParams(IdecodingMode.UART, IdecodParamName.Uart_BaudRate, 9600);
             prm.setParams(IdecodingMode.UART, IdecodParamName.Uart_CurrentFreq, 9600.0 * Bit);
             prm.setParams(IdecodingMode.UART, IdecodParamName.Uart_PotentialEnergy, 2);
-            prm.setParams(IdecodingMode.UART, IdecodParamName.Uart_BitSor, 2);
+            prm.setParams(IdecodingMode.UART, IdecodParamName.Uart_DatabitsInvert, 2);
             return prm;
         }
 
@@ -216,6 +216,15 @@ namespace Tests.DeCoder
         }
 
         [Fact]
+        public void Uart_SevenDataBitsOnAnIdleHighLine_KeepTheDataWidth()
+        {
+            BusSamples s = new BusSamples().Put(true, true, 10 * Bit).Uart(0x41, 1, 2, 7).Uart(0x7A, 1, 10, 7);
+            IdecodParams prm = UartParams();
+            prm.setParams(IdecodingMode.UART, IdecodParamName.Uart_DataBits, 7);
+            Assert.Equal(new[] { 0x41, 0x7A }, Uart(s, prm).Select(d => d.d_data));
+        }
+
+        [Fact]
         public void Uart_ByteAfterIdleGapOfPartBits_IsKept()
         {
             BusSamples s = new BusSamples().Put(true, true, 10 * Bit).Uart(0x48, 1, 2.5).Uart(0x21, 1, 0.3).Uart(0xC3, 1, 7.5);
@@ -320,6 +329,16 @@ namespace Tests.DeCoder
                 if (dec is Idecod_CANBUS) ((Idecod_CANBUS)dec)._ExecuteDecod();
                 if (dec is Idecod_LINBUS) ((Idecod_LINBUS)dec)._ExecuteDecod(a);
             }
+        }
+
+        [Fact]
+        public void Can_TwoWireWithoutTheUnitedChannel_ReturnsWithoutThrowing()
+        {
+            BusSamples s = new BusSamples().Can(0x123, false, false, 1, new[] { 0x42 });
+            Idecod_CANBUS dec = new Idecod_CANBUS();
+            Idecod_FunctionClass fc = Run(dec, s, CanParams(2));  // steps without IdeodChannelsUnionAction_6
+            dec._ExecuteDecod();
+            Assert.Empty(fc.IdecodBusResult.CAN_Result);
         }
 
         [Fact]

@@ -27,7 +27,7 @@ namespace Tests.DeCoderOld
             BusSamples s = new BusSamples().Put(true, true, 10 * BusSamples.Bit).Uart(0x48, 1, 2).Uart(0x69, 1, 2).Uart(0x21, 1, 12);
             Decodrsd d = OldBusSignal.Feed(s, Analog(), 1);
             d._setParams(Mode.UART, 0, 9600);
-            d._setParams(Mode.UART, 4, 2);
+            d._setParams(Mode.UART, 6, 2);
             d._setParams(Mode.UART, 5, 2);                 // idle-high line
             d._setParams(Mode.UART, 7, 9600.0 * OldBusSignal.Bit);
             d._ExecuteDecoding(Mode.UART);
@@ -59,6 +59,21 @@ namespace Tests.DeCoderOld
             CAN_RESULT_1 f = d.result.can_result_1.Single();
             Assert.Equal(0x123, f.identify_val);
             Assert.Equal(new[] { 0xAB, 0xCD }, f.data_val);
+        }
+
+        [Fact]
+        public void Can_two_wire_pretreatment_counts_a_run_one_sample_short_as_one_bit()
+        {
+            OldBusSignal s = new OldBusSignal();
+            int[] runs = { 20, 20, 20, 19, 20, 20, 40, 20 };
+            for (int i = 0; i < runs.Length; i++)
+                s.L(i % 2 == 0 ? (byte)50 : (byte)200, i % 2 == 0 ? (byte)200 : (byte)50, runs[i]);
+            Decodrsd d = OldBusSignal.Feed(s, Analog(), 0x11);
+            d._setParams(Mode.CAN, 0, 2);
+            d._setParams(Mode.CAN, 7, 2);                  // LinkMode_d: CANH/CANL merged
+            d._ExecuteDecoding(Mode.CAN);
+            dpubDATACOMPRESS run = d.pDcompress01.DcompressMQ.Single(r => r.count == 19);
+            Assert.Equal(new[] { 20, 1 }, new[] { run.AmendCnt, run.BitWidth });
         }
 
         [Fact]
